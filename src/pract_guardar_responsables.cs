@@ -263,6 +263,18 @@ namespace GeneXus.Programs
 
    public class pract_guardar_responsables__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new UpdateCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+         ,new UpdateCursor(def[3])
+         ,new UpdateCursor(def[4])
+       };
+     }
+
       /// <summary>
       /// Cursor indexes follow this array: 0 deactivates all rows, 1 finds an existing row, 2
       /// reactivates it, 4 inserts; cursor 3 is never run here.

@@ -168,6 +168,14 @@ namespace GeneXus.Programs
    /// </summary>
    public class pract_responsables__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+       };
+     }
+
       private static CursorDef[] def;
       private void cursorDefinitions( )
       {

@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.Threading;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 
@@ -195,6 +197,73 @@ namespace GeneXus.Programs {
       private DateTime[] P000B3_A38ActFch ;
       private int[] P000B3_A33ActNro ;
       private DateTime aP2_Fecha ;
+   }
+
+   public class pract_retornar_fch_actividades__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+       };
+     }
+
+     private static CursorDef[] def;
+     private void cursorDefinitions( )
+     {
+         if ( def == null )
+         {
+            Object[] prmP000B2;
+            prmP000B2 = new Object[] {
+            new Object[] {"@AV8CActCod",SqlDbType.NChar,16,0}
+            };
+            Object[] prmP000B3;
+            prmP000B3 = new Object[] {
+            new Object[] {"@AV8CActCod",SqlDbType.NChar,16,0}
+            };
+            def= new CursorDef[] {
+                new CursorDef("P000B2", "SELECT TOP 1 [CActCod], [ActFch], [ActNro] FROM [ACTACTI10] WITH (NOLOCK) WHERE [CActCod] = @AV8CActCod ORDER BY [ActFch], [ActNro] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000B2, 1, GxCacheFrequency.OFF ,true,true )
+               ,new CursorDef("P000B3", "SELECT TOP 1 [CActCod], [ActFch], [ActNro] FROM [ACTACTI10] WITH (NOLOCK) WHERE [CActCod] = @AV8CActCod ORDER BY [ActFch] DESC, [ActNro] DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000B3, 1, GxCacheFrequency.OFF ,true,true )
+             };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 16);
+                  ((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
+                  ((int[]) buf[2])[0] = rslt.getInt(3);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 16);
+                  ((DateTime[]) buf[1])[0] = rslt.getGXDate(2);
+                  ((int[]) buf[2])[0] = rslt.getInt(3);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  return;
+               case 1 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  return;
+         }
+      }
+
    }
 
 }

@@ -137,6 +137,14 @@ namespace GeneXus.Programs
 
    public class pract_retornar_nro_actividades__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+       };
+     }
+
       private static CursorDef[] def;
       private void cursorDefinitions( )
       {

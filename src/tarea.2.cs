@@ -582,50 +582,6 @@ namespace GeneXus.Programs {
          fix_multi_value_controls( ) ;
       }
 
-      private short GxWebError ;
-      private short A227CActNroResp ;
-      private short gxcookieaux ;
-      private short initialized ;
-      private short A232CActPrio ;
-      private short A218CactEstado ;
-      private string gxfirstwebparm ;
-      private string gxfirstwebparm_bkp ;
-      private string Gx_mode ;
-      private string A1CActCod ;
-      private string AV10TrabCod ;
-      private string AV7CActCod ;
-      private string A3TTraCod ;
-      private string A4TrabCod ;
-      private string GXKey ;
-      private string GX_FocusControl ;
-      private string edtCActCod_Internalname ;
-      private string dynTrabCod_Internalname ;
-      private string dynTTraCod_Internalname ;
-      private string cmbCActPrio_Internalname ;
-      private string cmbCactEstado_Internalname ;
-      private DateTime A221CActFchIni ;
-      private DateTime A219CActFchFin ;
-      private bool entryPointCalled ;
-      private bool n221CActFchIni ;
-      private bool n219CActFchFin ;
-      private bool n3TTraCod ;
-      private bool n4TrabCod ;
-      private bool n2FATCLICod ;
-      private bool n5ActReqUseCod ;
-      private bool toggleJsOutput ;
-      private bool wbErr ;
-      private bool n232CActPrio ;
-      private bool n218CactEstado ;
-      private string A2FATCLICod ;
-      private string A5ActReqUseCod ;
-      private string A6ActSupUseCod ;
-      private IGxDataStore dsAFPrivado ;
-      private IGxDataStore dsDefault ;
-      private GXCombobox dynTrabCod ;
-      private GXCombobox dynTTraCod ;
-      private GXCombobox cmbCActPrio ;
-      private GXCombobox cmbCactEstado ;
-      private GXWebForm Form ;
    }
 
 }

@@ -8,7 +8,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Http.Client;
 using GeneXus.Procedure;
-using GeneXus.Resorces;
+using GeneXus.Resources;
 using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.WebControls;
@@ -38,7 +38,7 @@ namespace GeneXus.Programs
 			edtCActCod_Visible = 0;
 			AssignProp("", false, edtCActCod_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtCActCod_Visible), 5, 0), true);
 			AV12SDT_RESPONSABLE.FromXml(AV8WEBSESSION.Get("SES_SDTACT_RESPONSABLE"), null, "SDT_RESPONSABLECollection", "Intranetu8");
-			AV12SDT_RESPONSABLE.FromXml(AV8WEBSESSION.Get("SES_SDTLIS_COLABORADOR"), null, "SDT_RESPONSABLECollection", "Intranetu8");
+			AV13SDT_COLABORADOR.FromXml(AV8WEBSESSION.Get("SES_SDTLIS_COLABORADOR"), null, "SDT_RESPONSABLECollection", "Intranetu8");
 			// Collaborators are loaded and the entry audit is written only on the first GET.
 			// Postbacks reuse the lists kept in the session and are not audited again.
 			if ( StringUtil.StrCmp(AV11HTTPREQUEST.Method, "GET") == 0 )

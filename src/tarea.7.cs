@@ -137,7 +137,7 @@ namespace GeneXus.Programs {
             // later blocks reuse the same instance and just prepare, bind and start it again.
             if ( StringUtil.StrCmp(WebComp_Component1_Component, "") == 0 )
             {
-               WebComp_Component1 = (GeneXus.Http.GXHttpHandler)(GetType().InvokeMember("getWebComponent", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, null, new Object[] {(Object)(this.GetType()), "GeneXus.Programs", (Object)("wcact_responsables2"), new Object[] {(Object)(context)} }));
+               WebComp_Component1 = getWebComponent(GetType(), "GeneXus.Programs", "wcact_responsables2", new Object[] {context} );
                WebComp_Component1.ComponentInit();
                WebComp_Component1.Name = "WCACT_RESPONSABLES2";
                WebComp_Component1_Component = "WCACT_RESPONSABLES2";
@@ -163,7 +163,7 @@ namespace GeneXus.Programs {
          {
             if ( StringUtil.StrCmp(WebComp_Component1_Component, "") == 0 )
             {
-               WebComp_Component1 = (GeneXus.Http.GXHttpHandler)(GetType().InvokeMember("getWebComponent", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, null, new Object[] {(Object)(this.GetType()), "GeneXus.Programs", (Object)("wcact_responsables2"), new Object[] {(Object)(context)} }));
+               WebComp_Component1 = getWebComponent(GetType(), "GeneXus.Programs", "wcact_responsables2", new Object[] {context} );
                WebComp_Component1.ComponentInit();
                WebComp_Component1.Name = "WCACT_RESPONSABLES2";
                WebComp_Component1_Component = "WCACT_RESPONSABLES2";
@@ -416,6 +416,70 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A219CActFchFin", context.localUtil.Format(A219CActFchFin, "99/99/9999"));
       }
 
+      protected void DrawControls( )
+      {
+         /* Div Control */
+         GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Section");
+         /* Text block */
+         GxWebStd.gx_label_ctrl( context, lblTxttitulo_Internalname, lblTxttitulo_Caption, "", 1);
+         /* Div Control */
+         GxWebStd.gx_div_start( context, divTable1_Internalname, 1, "Table");
+         /* Single line edit */
+         GxWebStd.gx_single_line_edit( context, edtCActCod_Internalname, StringUtil.RTrim( A1CActCod), 16, edtCActCod_Visible, edtCActCod_Enabled, "text");
+         ucTab2.Render(context, Tab2_Class, Tab2_Internalname, "TAB2Container");
+         /* Text block */
+         GxWebStd.gx_label_ctrl( context, lblTabpage2_title_Internalname, "Datos de la Tarea", "", 0);
+         /* Div Control */
+         GxWebStd.gx_div_start( context, divTabpage2table_Internalname, 1, "Table");
+         GxWebStd.gx_label_ctrl( context, "", "Descripción", edtCActDes_Internalname, 0);
+         /* Multiple line edit */
+         GxWebStd.gx_html_textarea( context, edtCActDes_Internalname, A215CActDes, 3, edtCActDes_Enabled);
+         GxWebStd.gx_label_ctrl( context, "", "Fecha de Inicio", edtCActFchIni_Internalname, 0);
+         GxWebStd.gx_single_line_edit( context, edtCActFchIni_Internalname, context.localUtil.Format(A221CActFchIni, "99/99/9999"), 10, 1, edtCActFchIni_Enabled, "text");
+         GxWebStd.gx_label_ctrl( context, "", "Fecha Fin", edtCActFchFin_Internalname, 0);
+         GxWebStd.gx_single_line_edit( context, edtCActFchFin_Internalname, context.localUtil.Format(A219CActFchFin, "99/99/9999"), 10, 1, edtCActFchFin_Enabled, "text");
+         GxWebStd.gx_label_ctrl( context, "", "Fecha de Reprogramación", edtCActFchRepr_Internalname, 0);
+         GxWebStd.gx_single_line_edit( context, edtCActFchRepr_Internalname, context.localUtil.Format(A224CActFchRepr, "99/99/9999"), 10, 1, edtCActFchRepr_Enabled, "text");
+         GxWebStd.gx_label_ctrl( context, "", "Porcentaje de Avance", edtCActPorAva_Internalname, 0);
+         GxWebStd.gx_single_line_edit( context, edtCActPorAva_Internalname, StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0), 3, 1, edtCActPorAva_Enabled, "text");
+         GxWebStd.gx_label_ctrl( context, "", "Trabajo", dynTrabCod_Internalname, 0);
+         /* ComboBox */
+         GxWebStd.gx_combobox_ctrl1( context, dynTrabCod, dynTrabCod_Internalname, StringUtil.RTrim( A4TrabCod), dynTrabCod.Enabled);
+         GxWebStd.gx_label_ctrl( context, "", "Tipo de Trabajo", dynTTraCod_Internalname, 0);
+         GxWebStd.gx_combobox_ctrl1( context, dynTTraCod, dynTTraCod_Internalname, StringUtil.RTrim( A3TTraCod), dynTTraCod.Enabled);
+         GxWebStd.gx_label_ctrl( context, "", "Cliente", edtTareClie_Internalname, 0);
+         GxWebStd.gx_single_line_edit( context, edtTareClie_Internalname, A638TareClie, 100, 1, edtTareClie_Enabled, "text");
+         GxWebStd.gx_label_ctrl( context, "", "Prioridad", cmbCActPrio_Internalname, 0);
+         GxWebStd.gx_combobox_ctrl1( context, cmbCActPrio, cmbCActPrio_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0)), cmbCActPrio.Enabled);
+         GxWebStd.gx_label_ctrl( context, "", "Estado", cmbCactEstado_Internalname, 0);
+         GxWebStd.gx_combobox_ctrl1( context, cmbCactEstado, cmbCactEstado_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0)), cmbCactEstado.Enabled);
+         GxWebStd.gx_label_ctrl( context, "", "Comentario", edtCActComExt_Internalname, 0);
+         GxWebStd.gx_html_textarea( context, edtCActComExt_Internalname, A216CActComExt, 3, edtCActComExt_Enabled);
+         GxWebStd.gx_div_end( context);
+         /* Text block */
+         GxWebStd.gx_label_ctrl( context, lblTabpage1_title_Internalname, "Responsables", "", 0);
+         /* Div Control */
+         GxWebStd.gx_div_start( context, divTabpage1table_Internalname, 1, "Table");
+         GxWebStd.gx_hidden_field( context, "W0082", StringUtil.RTrim( WebComp_Component1_Component));
+         GxWebStd.gx_div_start( context, "gxHTMLWrpW0082", 1, "gxwebcomponent");
+         if ( StringUtil.Len( WebComp_Component1_Component) != 0 )
+         {
+            WebComp_Component1.componentdraw();
+         }
+         GxWebStd.gx_div_end( context);
+         GxWebStd.gx_div_end( context);
+         GxWebStd.gx_div_end( context);
+         GxWebStd.gx_div_end( context);
+         /* Div Control */
+         GxWebStd.gx_div_start( context, "", 1, "BtnGroup");
+         GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "ECANCEL.", bttBtn_cancel_Visible, 1);
+         GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "EENTER.", bttBtn_enter_Visible, bttBtn_enter_Enabled);
+         GxWebStd.gx_div_end( context);
+         /* Text block */
+         GxWebStd.gx_label_ctrl( context, lblTexthtml3_Internalname, lblTexthtml3_Caption, "", 1);
+         GxWebStd.gx_div_end( context);
+      }
+
       protected void define_styles( )
       {
          AddThemeStyleSheetFile("", context.GetTheme( )  + ".css", "?"+GetCacheInvalidationToken( ));
@@ -423,7 +487,7 @@ namespace GeneXus.Programs {
          // here too if it is still missing, letting its themes be included.
          if ( StringUtil.StrCmp(WebComp_Component1_Component, "") == 0 )
          {
-            WebComp_Component1 = (GeneXus.Http.GXHttpHandler)(GetType().InvokeMember("getWebComponent", System.Reflection.BindingFlags.Default | System.Reflection.BindingFlags.InvokeMethod, null, null, new Object[] {(Object)(this.GetType()), "GeneXus.Programs", (Object)("wcact_responsables2"), new Object[] {(Object)(context)} }));
+            WebComp_Component1 = getWebComponent(GetType(), "GeneXus.Programs", "wcact_responsables2", new Object[] {context} );
             WebComp_Component1.ComponentInit();
             WebComp_Component1.Name = "WCACT_RESPONSABLES2";
             WebComp_Component1_Component = "WCACT_RESPONSABLES2";

@@ -13,67 +13,6 @@ namespace GeneXus.Programs
 {
 	public partial class tarea : GXDataArea
 	{
-		private short A227CActNroResp ;
-		private short AnyError ;
-		private short A232CActPrio ;
-		private short A218CactEstado ;
-		private short A231CActPorAva ;
-		private short Gx_BScreen ;
-		private short A229CActPAvaEst ;
-		private short GXt_int3 ;
-		private int A226CActNroAct ;
-		private int A653TrabNum ;
-		private int gxdynajaxindex ;
-		private string Gx_mode ;
-		private string A1CActCod ;
-		private string AV10TrabCod ;
-		private string AV7CActCod ;
-		private string A3TTraCod ;
-		private string A4TrabCod ;
-		private string GX_FocusControl ;
-		private string dynTrabCod_Internalname ;
-		private string dynTTraCod_Internalname ;
-		private string cmbCactEstado_Internalname ;
-		private string edtCActFchRepr_Internalname ;
-		private string edtCActPorAva_Internalname ;
-		private string gxwrpcisep ;
-		private string GXt_char1 ;
-		private DateTime GXt_dtime6 ;
-		private DateTime GXt_dtime5 ;
-		private DateTime A221CActFchIni ;
-		private DateTime A219CActFchFin ;
-		private DateTime A224CActFchRepr ;
-		private DateTime A222CActFchIniAct ;
-		private DateTime A220CActFchFinAct ;
-		private DateTime A223CActFchLim ;
-		private DateTime GXt_date4 ;
-		private bool n219CActFchFin ;
-		private bool n3TTraCod ;
-		private bool n4TrabCod ;
-		private bool n232CActPrio ;
-		private bool n218CactEstado ;
-		private bool n231CActPorAva ;
-		private bool n224CActFchRepr ;
-		private bool gxdyncontrolsrefreshing ;
-		private string A233CActResponsables ;
-		private string A651TrabDes ;
-		private string A658TTraDes ;
-		private GxStringCollection gxdynajaxctrlcodr ;
-		private GxStringCollection gxdynajaxctrldescr ;
-		private GXCombobox dynTrabCod ;
-		private GXCombobox dynTTraCod ;
-		private GXCombobox cmbCActPrio ;
-		private GXCombobox cmbCactEstado ;
-		private IDataStoreProvider pr_default ;
-		private string[] T000848_A4TrabCod ;
-		private string[] T000848_A651TrabDes ;
-		private string[] T000849_A3TTraCod ;
-		private string[] T000849_A658TTraDes ;
-		private short[] T000851_A227CActNroResp ;
-		private short[] T000854_A229CActPAvaEst ;
-		private string[] T000855_A651TrabDes ;
-		private string[] T000856_A658TTraDes ;
-		private int[] T000857_A653TrabNum ;
 		protected void GXATRABCOD_html088( )
 		{
 			GXDLATRABCOD_data088( ) ;
