@@ -32,7 +32,6 @@ namespace GeneXus.Programs {
             GxWebStd.gx_div_end( context);
             AV8WEBSESSION.Remove("SES_MENSAJE_ALERT");
          }
-         GxWebStd.gx_msg_list( context);
          dataArea.RenderHtmlContent();
          dataArea.RenderHtmlCloseForm();
          context.WriteHtmlTextNl( "</body>") ;

@@ -422,6 +422,8 @@ namespace GeneXus.Programs {
          GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Section");
          /* Text block */
          GxWebStd.gx_label_ctrl( context, lblTxttitulo_Internalname, lblTxttitulo_Caption, "", 1);
+         /* Messages */
+         GxWebStd.gx_msg_list( context);
          /* Div Control */
          GxWebStd.gx_div_start( context, divTable1_Internalname, 1, "Table");
          /* Single line edit */
