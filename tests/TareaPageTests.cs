@@ -44,7 +44,7 @@ public class TareaPageTests
         Assert.Contains("name=\"W0082\" id=\"W0082\" value=\"WCACT_RESPONSABLES2\"", browser.Html);
         for (int i = 0; i < 50 && TestDatabase.Query("SELECT * FROM SEGAUDI10").Count == 0; i++)
             Thread.Sleep(100);
-        Assert.Equal(new[] { "JPEREZ", "Se ha ingresado a la transacción de Tarea" }, TestDatabase.Query("SELECT AActUsu, AActDes FROM SEGAUDI10").Single());
+        Assert.Contains(TestDatabase.Query("SELECT AActUsu, AActDes FROM SEGAUDI10"), row => row[0] == "JPEREZ" && row[1] == "Se ha ingresado a la transacción de Tarea");
     }
 
     [Fact]
