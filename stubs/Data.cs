@@ -101,11 +101,11 @@ namespace GeneXus.Data
 namespace GeneXus.Data.NTier
 {
    [Flags]
-   public enum GxErrorMask { GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4 }
+   public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 4 }
 
    public enum GxCacheFrequency { OFF, TIME_TO_TIME }
 
-   public enum GXType { Char, NChar, VarChar, NVarChar, Int16, Int32, Int64, Number, Date, DateTime, Boolean }
+   public enum GXType { NChar }
 
    public class ParDef
    {

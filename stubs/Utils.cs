@@ -113,9 +113,8 @@ namespace GeneXus.Utils
 
       public int Count { get { return items.Count; } }
       public object Item( int index ) { return items[index - 1]; }
-      public void Add( T item, int index ) { if ( index == 0 ) items.Add(item); else items.Insert(index - 1, item); }
+      public void Add( T item, int index ) { items.Add(item); }
       public void RemoveItem( int index ) { items.RemoveAt(index - 1); }
-      public void Clear( ) { items.Clear(); }
       public void Sort( string member ) { items.Sort((a, b) => string.CompareOrdinal(a.GetMember(member), b.GetMember(member))); }
 
       private T NewItem( ) { return (T)Activator.CreateInstance(typeof(T), new object[] {context}); }
