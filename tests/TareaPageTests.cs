@@ -97,6 +97,16 @@ public class TareaPageTests
     }
 
     [Fact]
+    public void UpdateOfRowChangedMeanwhileIsRefused()
+    {
+        using var browser = Open("tarea.aspx?T1,UPD");
+        TestDatabase.Query("UPDATE ACMACTI10 SET CActDes = 'Cambiada por otro' WHERE CActCod = 'T1'");
+        browser.Submit("_EventName", "EENTER.", "CACTDES", "Mía");
+        Assert.Contains("El registro de ACMACTI10 fue modificado por otro usuario", Messages(browser));
+        Assert.Equal("Cambiada por otro", Task("T1", "CActDes"));
+    }
+
+    [Fact]
     public void DeleteRemovesTaskButNotOneWithRecordedActivities()
     {
         using var browser = Open("tarea.aspx?T2,DLT", "INSERT INTO ACTACTI10 VALUES ('T1',1,'2026-03-10')");
