@@ -1,27 +1,15 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs
 {
    public class aprc_get_formt_fecha : GXProcedure
    {
-      public aprc_get_formt_fecha( )
-      {
-         context = new GxContext( ) ;
-         DataStoreUtil.LoadDataStores( context);
-         IsMain = true;
-      }
-
       public aprc_get_formt_fecha( IGxContext context )
       {
          this.context = context;
          IsMain = false;
-      }
-
-      public void release( )
-      {
       }
 
       public void execute( string aP0_GxAtributoName ,
@@ -32,12 +20,6 @@ namespace GeneXus.Programs
          initialize();
          executePrivate();
          aP1_GxScript=this.GxScript;
-      }
-
-      public string executeUdp( string aP0_GxAtributoName )
-      {
-         execute(aP0_GxAtributoName, out aP1_GxScript);
-         return GxScript ;
       }
 
       void executePrivate( )
@@ -61,7 +43,6 @@ namespace GeneXus.Programs
 
       private string GxAtributoName ;
       private string GxScript ;
-      private string aP1_GxScript ;
    }
 
 }

@@ -9,30 +9,15 @@ using GeneXus.Http;
 using System.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
-using System.Threading;
 namespace GeneXus.Programs {
    public class pract_cargar_responsables : GXProcedure
    {
-      public pract_cargar_responsables( )
-      {
-         context = new GxContext( ) ;
-         DataStoreUtil.LoadDataStores( context);
-         dsAFPrivado = context.GetDataStore("AFPrivado");
-         dsDefault = context.GetDataStore("Default");
-         IsMain = true;
-         context.SetDefaultTheme("TemaAdminLTE");
-      }
-
       public pract_cargar_responsables( IGxContext context )
       {
          this.context = context;
          IsMain = false;
          dsAFPrivado = context.GetDataStore("AFPrivado");
          dsDefault = context.GetDataStore("Default");
-      }
-
-      public void release( )
-      {
       }
 
       public void execute( string aP0_CActCod ,
@@ -43,38 +28,6 @@ namespace GeneXus.Programs {
          initialize();
          executePrivate();
          aP1_SDT_RESPONSABLE=this.AV8SDT_RESPONSABLE;
-      }
-
-      public GXBaseCollection<SdtSDT_RESPONSABLE> executeUdp( string aP0_CActCod )
-      {
-         execute(aP0_CActCod, out aP1_SDT_RESPONSABLE);
-         return AV8SDT_RESPONSABLE ;
-      }
-
-      public void executeSubmit( string aP0_CActCod ,
-                                 out GXBaseCollection<SdtSDT_RESPONSABLE> aP1_SDT_RESPONSABLE )
-      {
-         pract_cargar_responsables objpract_cargar_responsables;
-         objpract_cargar_responsables = new pract_cargar_responsables();
-         objpract_cargar_responsables.AV9CActCod = aP0_CActCod;
-         objpract_cargar_responsables.AV8SDT_RESPONSABLE = new GXBaseCollection<SdtSDT_RESPONSABLE>( context, "SDT_RESPONSABLE", "Intranetu8") ;
-         objpract_cargar_responsables.context.SetSubmitInitialConfig(context);
-         objpract_cargar_responsables.initialize();
-         ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objpract_cargar_responsables);
-         aP1_SDT_RESPONSABLE=this.AV8SDT_RESPONSABLE;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((pract_cargar_responsables)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw e;
-         }
       }
 
       void executePrivate( )
@@ -172,7 +125,6 @@ namespace GeneXus.Programs {
       private bool[] P000E2_n152UseApePat ;
       private string[] P000E2_A153UseApeMat ;
       private bool[] P000E2_n153UseApeMat ;
-      private GXBaseCollection<SdtSDT_RESPONSABLE> aP1_SDT_RESPONSABLE ;
       private GXBaseCollection<SdtSDT_RESPONSABLE> AV8SDT_RESPONSABLE ;
       private SdtSDT_RESPONSABLE AV10SDT_RESPONSABLE_ITEM ;
    }

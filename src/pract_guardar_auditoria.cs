@@ -31,25 +31,6 @@ namespace GeneXus.Programs {
          dsDefault = context.GetDataStore("Default");
       }
 
-      public void release( )
-      {
-      }
-
-      public void execute( string aP0_AActUsu ,
-                           string aP1_AActUsuNom ,
-                           string aP2_AActPgmNom ,
-                           string aP3_AActPgmDes ,
-                           string aP4_AActDes )
-      {
-         this.AV8AActUsu = aP0_AActUsu;
-         this.AV9AActUsuNom = aP1_AActUsuNom;
-         this.AV10AActPgmNom = aP2_AActPgmNom;
-         this.AV11AActPgmDes = aP3_AActPgmDes;
-         this.AV12AActDes = aP4_AActDes;
-         initialize();
-         executePrivate();
-      }
-
       public void executeSubmit( string aP0_AActUsu ,
                                  string aP1_AActUsuNom ,
                                  string aP2_AActPgmNom ,
