@@ -115,6 +115,15 @@ public class ProcedureTests
     }
 
     [Fact]
+    public void GetFormtFecha_GivesTheDateFormatScriptOfTheField()
+    {
+        new prc_get_formt_fecha(TestDatabase.Context()).execute("CACTFCHINI", out string script);
+        Assert.StartsWith("<script>", script);
+        Assert.Contains("placeholder=\"dd/mm/aaaa\"", script);
+        Assert.Contains("document.getElementById(\"CACTFCHINI\")", script);
+    }
+
+    [Fact]
     public void CargarResponsables_LoadsActiveResponsiblesWithFullNames()
     {
         TestDatabase.Create(
