@@ -18,7 +18,8 @@ namespace GeneXus.Application
    public interface IGxContext
    {
       int handle { get; }
-      GxDataStores DataStores { get; }
+      GxDataStore DataStores { get; }
+      GxRequestState State { get; }
       HttpContext HttpContext { get; }
       LocalUtil localUtil { get; }
       msglist GX_msglist { get; }
@@ -98,15 +99,15 @@ namespace GeneXus.Application
       private string theme = "";
       private readonly GxRequestState state;
 
-      public GxContext( ) : this( Interlocked.Increment(ref lastHandle), new GxDataStores(), null )
+      public GxContext( ) : this( Interlocked.Increment(ref lastHandle), new GxDataStore(), null )
       {
       }
 
-      public GxContext( HttpContext httpContext ) : this( Interlocked.Increment(ref lastHandle), new GxDataStores(), httpContext )
+      public GxContext( HttpContext httpContext ) : this( Interlocked.Increment(ref lastHandle), new GxDataStore(), httpContext )
       {
       }
 
-      public GxContext( int handle, GxDataStores dataStores, HttpContext httpContext )
+      public GxContext( int handle, GxDataStore dataStores, HttpContext httpContext )
       {
          this.handle = handle;
          DataStores = dataStores;
@@ -131,7 +132,7 @@ namespace GeneXus.Application
 
       public GxRequestState State { get { return state; } }
       public int handle { get; private set; }
-      public GxDataStores DataStores { get; private set; }
+      public GxDataStore DataStores { get; private set; }
       public HttpContext HttpContext { get; private set; }
       public LocalUtil localUtil { get; private set; }
       public msglist GX_msglist { get { return state.Messages; } }
@@ -144,7 +145,7 @@ namespace GeneXus.Application
       public short wjLocDisableFrm { get; set; }
       public string wjLoc { get; set; }
 
-      public IGxDataStore GetDataStore( string name ) { return DataStores.Get(); }
+      public IGxDataStore GetDataStore( string name ) { return DataStores; }
 
       public string GetMessage( string id, string dflt )
       {
@@ -177,9 +178,9 @@ namespace GeneXus.Application
       public void SetDefaultTheme( string theme ) { this.theme = theme; }
       public string GetTheme( ) { return theme; }
       public void SetSubmitInitialConfig( IGxContext context ) { theme = context.GetTheme(); }
-      public void CommitDataStores( string callerName, IDataStoreProvider provider ) { DataStores.Get().Commit(); }
-      public void RollbackDataStores( string callerName, IDataStoreProvider provider ) { DataStores.Get().Rollback(); }
-      public void CloseConnections( ) { DataStores.Get().Close(); }
+      public void CommitDataStores( string callerName, IDataStoreProvider provider ) { DataStores.Commit(); }
+      public void RollbackDataStores( string callerName, IDataStoreProvider provider ) { DataStores.Rollback(); }
+      public void CloseConnections( ) { DataStores.Close(); }
       public bool isSpaRequest( ) { return false; }
       public bool isAjaxRequest( ) { return false; }
       public bool WillRedirect( ) { return !String.IsNullOrEmpty(wjLoc) || state.RedirectUrl != null; }

@@ -24,7 +24,7 @@ namespace GeneXus.Data
       public void SetUpdated( string table ) { }
    }
 
-   /// <summary>The connection of a context (both data store names share the one SQLite file) and its open transaction.</summary>
+   /// <summary>The connection of a context (both data store names share the one SQLite file) and its open transaction; contexts made over the same request share it.</summary>
    public class GxDataStore : IGxDataStore
    {
       private static readonly object creating = new object();
@@ -44,10 +44,7 @@ namespace GeneXus.Data
                connection = new SqliteConnection("Data Source=" + DatabaseFile + ";Default Timeout=30");
                connection.Open();
                if ( isNew )
-               {
-                  foreach ( string file in new[] {"schema.sql", "seed.sql"} )
-                     Run("PRAGMA journal_mode=WAL;" + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, file)));
-               }
+                  Run("PRAGMA journal_mode=WAL;" + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")) + File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.sql")));
             }
          }
          if ( write && transaction == null )
@@ -90,12 +87,6 @@ namespace GeneXus.Data
       }
    }
 
-   /// <summary>The data stores of a context; contexts made over the same request share them.</summary>
-   public class GxDataStores
-   {
-      private readonly GxDataStore store = new GxDataStore();
-      public GxDataStore Get( ) { return store; }
-   }
 }
 
 namespace GeneXus.Data.NTier
@@ -273,7 +264,7 @@ namespace GeneXus.Data.NTier
          close(cursor);
          CursorDef definition = cursors[cursor].Definition;
          bool write = cursors[cursor] is UpdateCursor;
-         SqliteCommand command = context.DataStores.Get().Command(definition.Sql, write);
+         SqliteCommand command = context.DataStores.Command(definition.Sql, write);
          SqliteFieldAccess access = new SqliteFieldAccess(command, definition.ParameterNames);
          helper.setParameters(cursor, access, parms);
          if ( write )

@@ -40,12 +40,10 @@ namespace GeneXus.Utils
    {
       public static decimal Val( string s, string decimalPoint )
       {
-         string number = new string(Trim(s).TakeWhile((c, i) => char.IsDigit(c) || c == '.' || (i == 0 && c == '-')).ToArray());
+         string number = new string((s ?? "").Trim().TakeWhile((c, i) => char.IsDigit(c) || c == '.' || (i == 0 && c == '-')).ToArray());
          decimal result;
          return decimal.TryParse(number, NumberStyles.Number, CultureInfo.InvariantCulture, out result) ? result : 0;
       }
-
-      private static string Trim( string s ) { return (s ?? "").Trim(); }
    }
 
    public static class DateTimeUtil

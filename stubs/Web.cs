@@ -138,9 +138,9 @@ namespace GeneXus.Http
       protected void disableJsOutput( ) { jsOutput = false; }
       protected void enableJsOutput( ) { jsOutput = true; }
       protected bool isJsOutputEnabled( ) { return jsOutput; }
-      protected void disableOutput( ) { ((GxContext)context).State.OutputEnabled = false; }
-      protected void enableOutput( ) { ((GxContext)context).State.OutputEnabled = true; }
-      protected bool isOutputEnabled( ) { return ((GxContext)context).State.OutputEnabled; }
+      protected void disableOutput( ) { context.State.OutputEnabled = false; }
+      protected void enableOutput( ) { context.State.OutputEnabled = true; }
+      protected bool isOutputEnabled( ) { return context.State.OutputEnabled; }
       protected string Encrypt64( string value, string key ) { return Crypto.Encrypt64(value, key); }
       protected string Decrypt64( string value, string key ) { return Crypto.Decrypt64(value, key); }
       protected string GetEncryptedHash( string value, string key ) { return Crypto.Hash(value, key); }
@@ -150,7 +150,7 @@ namespace GeneXus.Http
          return Crypto.Hash(prefix + value, Crypto.Decrypt64(context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey()));
       }
 
-      protected void AddString( string text ) { ((GxContext)context).State.Output.Append(text); }
+      protected void AddString( string text ) { context.State.Output.Append(text); }
       protected void ValidateSpaRequest( ) { }
       protected void SendAjaxEncryptionKey( ) { }
       protected void SendSecurityToken( string prefix ) { }
@@ -162,7 +162,7 @@ namespace GeneXus.Http
       /// <summary>Writes every hidden field gathered while the page ran, inside the form that is about to close.</summary>
       protected void SendState( )
       {
-         foreach ( var hidden in ((GxContext)context).State.Hiddens )
+         foreach ( var hidden in context.State.Hiddens )
             context.WriteHtmlTextNl("<input type=\"hidden\" name=\"" + hidden.Key + "\" id=\"" + hidden.Key + "\" value=\"" + WebUtility.HtmlEncode(hidden.Value) + "\">");
       }
 
@@ -218,8 +218,8 @@ namespace GeneXus.Http
             values[combo != null ? combo.Name : m.Groups[2].Value] = text;
          }
          var messages = Enumerable.Range(1, GX_msglist.ItemCount).Select(GX_msglist.getItemText).ToList();
+         GxWebStd.set_html_headers(context, 0, "", "");
          AddString(JsonSerializer.Serialize(new { oparms = values, messages = messages }));
-         ((GxContext)context).State.ContentType = "application/json; charset=utf-8";
       }
 
       private FieldInfo Member( string name )
@@ -297,7 +297,7 @@ namespace GeneXus.Http
 
       public static void gx_hidden_field( IGxContext context, string name, string value )
       {
-         ((GxContext)context).State.Hiddens[name] = value ?? "";
+         context.State.Hiddens[name] = value ?? "";
       }
 
       public static void gx_html_headers( IGxContext context, int compatibility, string title, string description, GxMetaItems meta, GxMetaItems metaequiv, bool htmlHeaders )
@@ -311,7 +311,7 @@ namespace GeneXus.Http
 
       public static void set_html_headers( IGxContext context, int compatibility, string title, string description )
       {
-         ((GxContext)context).State.ContentType = "application/json; charset=utf-8";
+         context.State.ContentType = "application/json; charset=utf-8";
       }
 
       public static void ClassAttribute( IGxContext context, string cssClass ) { context.WriteHtmlText(" class=\"" + Html(cssClass) + "\""); }
