@@ -53,28 +53,29 @@ class Tarea{
             System.Console.WriteLine("-----------------------");
 
             System.Console.WriteLine("Ingrese la opcion respectiva:");
-            // int.Parse throws a FormatException on text that is not a whole number, and an
-            // ArgumentNullException if ReadLine returns null at end of input. Neither is caught
-            // here.
-            opcion = int.Parse(System.Console.ReadLine()); 
+            // Text that is not a whole number is asked again; at end of input the program leaves
+            // as with option 4.
+            opcion = leer_numero(4); 
             System.Console.WriteLine("Ud. eligio la opcion:"+opcion);
             
             // Any number other than 1 to 4 matches no case, and the menu is shown again.
             switch(opcion){
                 case 1:
                     System.Console.WriteLine("Número de usuarios a ingresar:"); 
-                    usuarios = int.Parse(System.Console.ReadLine()); 
+                    usuarios = contador + leer_numero(0); 
                     annadir(cliente, usuarios, limite, contador); 
                     mostrar(cliente, usuarios, limite, contador); 
+                    // The next entries follow the ones just added, and their IDs go on from there.
+                    if(usuarios <= limite && usuarios > contador) contador = usuarios;
                     break;
                 case 2:
                     System.Console.WriteLine("Ingrese número de transacción a buscar:"); 
-                    ID = int.Parse(System.Console.ReadLine()); 
+                    ID = leer_numero(0); 
                     consultar(cliente, ID); 
                     break;
                 case 3:
                     System.Console.WriteLine("Ingrese número de transacción a borrar:"); 
-                    ID = int.Parse(System.Console.ReadLine()); 
+                    ID = leer_numero(0); 
                     borrar(cliente, ID); 
                     break;
                 case 4:
@@ -89,12 +90,13 @@ class Tarea{
     private static void annadir(Customer[] transaccion, int usuarios, int limite, int contador) 
     { 
     	System.Console.WriteLine("Añadir transacción"); 
-        // The loop runs only when usuarios is at most limite. For example, 11 requested against a
-        // limit of 10 adds nothing. It fills slots contador to usuarios - 1.
+        // The loop runs only when usuarios is at most limite, else the user is told how many slots
+        // are left. It fills slots contador to usuarios - 1.
+        if(usuarios > limite) System.Console.WriteLine("Solo quedan "+(limite - contador)+" de "+limite+" registros libres");
         for(int i = contador; i < usuarios && usuarios <= limite; i++) { 
             // The counter is raised before it is assigned, so IDs are 1-based. With contador 0 and
             // usuarios 3, slots 0, 1 and 2 get IDs 1, 2 and 3. contador is a value parameter, so
-            // these increments stay inside this method.
+            // these increments stay inside this method; Main moves its own counter on.
             contador++;
             transaccion[i].ID = contador; 
             System.Console.WriteLine("Ingreso Datos Informativos - usuario nº "+contador); 
@@ -112,15 +114,14 @@ class Tarea{
             transaccion[i].Fecha = System.Console.ReadLine();
             
             System.Console.Write("Nº de acciones: "); 
-            // The numeric fields go through int.Parse, so non-numeric input throws here. A slot
-            // may then keep the fields already entered for it.
-            transaccion[i].NAcciones = int.Parse(System.Console.ReadLine()); 
+            // The numeric fields are asked again until they hold a whole number.
+            transaccion[i].NAcciones = leer_numero(0); 
             
             System.Console.Write("Precio: "); 
-            transaccion[i].Precio = int.Parse(System.Console.ReadLine()); 
+            transaccion[i].Precio = leer_numero(0); 
             
             System.Console.Write("Comision: "); 
-            transaccion[i].Comision = int.Parse(System.Console.ReadLine()); 
+            transaccion[i].Comision = leer_numero(0); 
             
             System.Console.Write("Notas: "); 
             transaccion[i].Notas = System.Console.ReadLine(); 
@@ -149,10 +150,10 @@ class Tarea{
     private static void consultar(Customer[] transaccion, int ID) { 
         int no_encontrado = 1; 
         // Every slot up to limite is checked, including ones never filled. Unused slots keep the
-        // default ID of 0, so searching for 0 matches each of them.
+        // default ID of 0, which no transaction has, so 0 matches none of them.
         for(int i = 0; i < limite; i++) { 
             // The scan does not stop at the first match. Every slot with an equal ID is printed.
-            if(ID == transaccion[i].ID) { 
+            if(ID == transaccion[i].ID && ID != 0) { 
             	System.Console.WriteLine("=== Registro encontrado ===");
             	System.Console.WriteLine("ID: "+transaccion[i].ID); 
 	            System.Console.WriteLine("Nombre Empresa: "+transaccion[i].Empresa); 
@@ -176,20 +177,8 @@ class Tarea{
     private static void borrar(Customer[] transaccion, int ID) { 
         int no_existe = 1; 
         for(int i = 0; i < limite; i++) { 
-            if(ID == transaccion[i].ID) { 
-            	// A matched slot gets ID 0, empty strings and zero amounts. With ID 0 it matches
-            	// the same search as a never-used slot.
-            	transaccion[i].ID = 0; 
-                transaccion[i].Empresa = string.Empty; 
-                transaccion[i].Simbolo = string.Empty; 
-                transaccion[i].TOperacion = string.Empty; 
-                transaccion[i].Fecha = string.Empty;
-                transaccion[i].NAcciones = 0; 
-                transaccion[i].Precio = 0;
-                transaccion[i].Comision = 0; 
-                transaccion[i].Notas = string.Empty;
-                // These lines print the slot after it has been reset, so they show the cleared
-                // values.
+            if(ID == transaccion[i].ID && ID != 0) { 
+                // The slot is printed as it was, before it is reset.
                 System.Console.WriteLine("=== Registro encontrado ===");
             	System.Console.WriteLine("ID: "+transaccion[i].ID); 
 	            System.Console.WriteLine("Nombre Empresa: "+transaccion[i].Empresa); 
@@ -200,6 +189,16 @@ class Tarea{
 	            System.Console.WriteLine("Precio: "+transaccion[i].Precio);
 	            System.Console.WriteLine("Comision: "+transaccion[i].Comision); 
 	            System.Console.WriteLine("Notas: "+transaccion[i].Notas); 
+            	// A matched slot gets ID 0, empty strings and zero amounts, as a never-used slot.
+            	transaccion[i].ID = 0; 
+                transaccion[i].Empresa = string.Empty; 
+                transaccion[i].Simbolo = string.Empty; 
+                transaccion[i].TOperacion = string.Empty; 
+                transaccion[i].Fecha = string.Empty;
+                transaccion[i].NAcciones = 0; 
+                transaccion[i].Precio = 0;
+                transaccion[i].Comision = 0; 
+                transaccion[i].Notas = string.Empty;
                 no_existe = 0; 
             } 
 
@@ -209,5 +208,16 @@ class Tarea{
         if(no_existe == 1){ 
             System.Console.WriteLine("No existe el registro indicado no ha sido posible eliminar"); 
         } 
+    } 
+
+    // Reads a whole number, asking again while the text is not one; at end of input it gives alFinal.
+    private static int leer_numero(int alFinal) { 
+        string linea; 
+        int numero; 
+        while((linea = System.Console.ReadLine()) != null) { 
+            if(int.TryParse(linea, out numero)) return numero; 
+            System.Console.WriteLine("Ingrese un número entero:"); 
+        } 
+        return alFinal; 
     } 
 } 

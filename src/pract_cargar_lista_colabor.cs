@@ -253,7 +253,7 @@ namespace GeneXus.Programs {
             };
             Object[] prmP000V3;
             prmP000V3 = new Object[] {
-            new ParDef("CActCod",GXType.NChar,15,30) ,
+            new ParDef("CActCod",GXType.NChar,16,0) ,
             new ParDef("ResUseCod",GXType.NChar,15,0)
             };
             def= new CursorDef[] {

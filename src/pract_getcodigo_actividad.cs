@@ -210,7 +210,7 @@ namespace GeneXus.Programs {
             new Object[] {"@TrabCod",SqlDbType.NChar,5,0}
             };
             def= new CursorDef[] {
-                new CursorDef("P000R2", "SELECT [TTraCod], [TrabCod], [TrabNum] FROM [ACMTTRA10] WITH (UPDLOCK) WHERE [TTraCod] = @TTraCod and [TrabCod] = @TrabCod ORDER BY [TTraCod], [TrabCod] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R2,1, GxCacheFrequency.TIME_TO_TIME ,true,true )
+                new CursorDef("P000R2", "SELECT [TTraCod], [TrabCod], [TrabNum] FROM [ACMTTRA10] WITH (UPDLOCK) WHERE [TTraCod] = @TTraCod and [TrabCod] = @TrabCod ORDER BY [TTraCod], [TrabCod] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000R2,1, GxCacheFrequency.OFF ,true,true )
                ,new CursorDef("P000R3", "UPDATE [ACMTTRA10] SET [TrabNum]=@TrabNum  WHERE [TTraCod] = @TTraCod AND [TrabCod] = @TrabCod", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP000R3)
              };
          }

@@ -316,7 +316,7 @@ namespace GeneXus.Programs
             };
             def= new CursorDef[] {
                 new CursorDef("P000S2", "UPDATE [ACMACTI20] SET [CActResEstado]='I'  WHERE [CActCod] = @AV9CActCod", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000S2)
-               ,new CursorDef("P000S3", "SELECT TOP 1 [UseCod], [CActCod], [CActResEstado] FROM [ACMACTI20] WITH (UPDLOCK) WHERE [CActCod] = @AV9CActCod and [UseCod] = @AV14ResUseCod ORDER BY [CActCod], [UseCod] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000S3, 1, GxCacheFrequency.TIME_TO_TIME ,true,true )
+               ,new CursorDef("P000S3", "SELECT TOP 1 [UseCod], [CActCod], [CActResEstado] FROM [ACMACTI20] WITH (UPDLOCK) WHERE [CActCod] = @AV9CActCod and [UseCod] = @AV14ResUseCod ORDER BY [CActCod], [UseCod] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP000S3, 1, GxCacheFrequency.OFF ,true,true )
                ,new CursorDef("P000S4", "UPDATE [ACMACTI20] SET [CActResEstado]=@CActResEstado  WHERE [CActCod] = @CActCod AND [UseCod] = @ResUseCod", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000S4)
                ,new CursorDef("P000S5", "UPDATE [ACMACTI20] SET [CActResEstado]=@CActResEstado  WHERE [CActCod] = @CActCod AND [UseCod] = @ResUseCod", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP000S5)
                ,new CursorDef("P000S6", "INSERT INTO [ACMACTI20]([CActCod], [UseCod], [ActRespFchIni], [ActRespFchFin], [EstadoEvol], [CActResEstado]) VALUES(@CActCod, @ResUseCod, @ActRespFchIni, @ActRespFchFin, @EstadoEvol, @CActResEstado)", GxErrorMask.GX_NOMASK, prmP000S6)

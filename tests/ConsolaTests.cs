@@ -33,11 +33,14 @@ public class ConsolaTests
     }
 
     [Fact]
-    public void AddTwoTransactionsListsBoth()
+    public void AddTwoTransactionsListsBothThenAddingAgainKeepsThem()
     {
-        string listed = Run(AddTwo + "4\n").Split("=== Relación de Usuarios Ingresados ===")[1];
-        Assert.Contains("ID: 1\nNombre Empresa: ACME\n", listed);
-        Assert.Contains("ID: 2\nNombre Empresa: BETA\n", listed);
+        string[] lists = Run(AddTwo + "1\n1\nGAMA\nGM\nCompra\n03/01/2026\ncinco\n5\n5\n1\nn\n2\n1\n4\n").Split("=== Relación de Usuarios Ingresados ===");
+        Assert.Contains("ID: 1\nNombre Empresa: ACME\n", lists[1]);
+        Assert.Contains("ID: 2\nNombre Empresa: BETA\n", lists[1]);
+        Assert.Contains("Ingrese un número entero:\nPrecio: ", lists[1]);
+        Assert.Contains("ID: 3\nNombre Empresa: GAMA\n", lists[2]);
+        Assert.Contains("=== Registro encontrado ===\nID: 1\nNombre Empresa: ACME\n", lists[2].Split("a buscar:")[1]);
     }
 
     [Fact]
@@ -52,7 +55,7 @@ public class ConsolaTests
     public void DeleteByNumberClearsRecord()
     {
         string[] parts = Run(AddTwo + "3\n1\n2\n1\n4\n").Split("a buscar:");
-        Assert.Contains("=== Registro encontrado ===\nID: 0\nNombre Empresa: \n", parts[0].Split("a borrar:")[1]);
+        Assert.Contains("=== Registro encontrado ===\nID: 1\nNombre Empresa: ACME\n", parts[0].Split("a borrar:")[1]);
         Assert.Contains("No existe el registro indicado", parts[1]);
     }
 
@@ -60,5 +63,6 @@ public class ConsolaTests
     public void ExitSaysByeAndReturns()
     {
         Assert.EndsWith("Ha sido un gusto - Bye Bye\n", Run("4\n"));
+        Assert.EndsWith("Ingrese un número entero:\nUd. eligio la opcion:4\nHa sido un gusto - Bye Bye\n", Run("salir\n"));
     }
 }

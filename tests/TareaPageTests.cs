@@ -87,13 +87,16 @@ public class TareaPageTests
     [Fact]
     public void UpdateSavesChangesAndRefusesStartAfterFirstRecordedActivity()
     {
-        using var browser = Open("tarea.aspx?T1,UPD", "INSERT INTO ACTACTI10 VALUES ('T1',1,'2026-03-10'), ('T1',2,'2026-03-20')");
+        using var browser = Open("tarea.aspx?T1,UPD", "INSERT INTO ACTACTI10 VALUES ('T1',1,'2026-03-10'), ('T1',2,'2026-03-20')", "INSERT INTO ACMACTI20 VALUES ('T1','MLOPEZ','2026-03-01','2026-03-31',0,'A')");
         browser.Submit("_EventName", "EENTER.", "CACTFCHINI", "11/03/2026");
         Assert.Contains("La fecha máxima a ingresar es 10/03/2026 debido a que ya existen actividades registradas, Actividad:T1, Nro Actividades:2", Messages(browser));
         Assert.Equal("2026-03-01", Task("T1", "CActFchIni"));
         browser.Submit("_EventName", "EENTER.", "CACTFCHINI", "05/03/2026", "CACTDES", "Primera revisada", "CACTPORAVA", "50");
         Assert.Equal(new[] { "Primera revisada", "2026-03-05", "50", "2" }, TestDatabase.Query("SELECT CActDes, CActFchIni, CActPorAva, CactEstado FROM ACMACTI10 WHERE CActCod = 'T1'").Single());
         Assert.Contains("Se han guardado los cambios de la tarea <B>Primera revisada</B> satisfactoriamente", browser.Html);
+        browser.Get("tarea.aspx?T2,UPD");
+        browser.Get("tarea.aspx?T1,UPD");
+        Assert.Contains("<td>MLOPEZ - Mar&#237;a L&#243;pez D&#237;az</td>", browser.Html);
     }
 
     [Fact]
