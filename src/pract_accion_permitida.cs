@@ -98,7 +98,7 @@ namespace GeneXus.Programs {
                // The first match settles the answer, so the scan stops there.
                if (true) break;
             }
-            AV16GXV1 = (int)(AV16GXV1+1);
+            AV16GXV1 = AV16GXV1+1;
          }
          cleanup();
       }

@@ -104,12 +104,12 @@ namespace GeneXus.Programs {
             AV13TrabNum = A653TrabNum+1;
             // The counter is written back as read plus one, matching the number placed in the
             // code.
-            A653TrabNum = (int)(A653TrabNum+1);
+            A653TrabNum = A653TrabNum+1;
             // Year, trimmed type and work codes, then the counter left-padded with zeros to five
             // digits. For year 2024, type "AB", work "12345" and stored counter 41, the code is
             // "2024AB1234500042". Counters of six digits or more are not cut, so the code grows
             // longer.
-            AV10CActCod = StringUtil.Str( (decimal)(DateTimeUtil.Year( Gx_date)), 10, 0) + StringUtil.Trim( A3TTraCod) + StringUtil.Trim( A4TrabCod) + StringUtil.Trim( StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV13TrabNum), 10, 0)), 5, "0"));
+            AV10CActCod = StringUtil.Str( DateTimeUtil.Year( Gx_date), 10, 0) + StringUtil.Trim( A3TTraCod) + StringUtil.Trim( A4TrabCod) + StringUtil.Trim( StringUtil.PadL( StringUtil.Trim( StringUtil.Str( AV13TrabNum, 10, 0)), 5, "0"));
             /* Using cursor P000R3 */
             pr_default.execute(1, new Object[] {A653TrabNum, A3TTraCod, A4TrabCod});
             pr_default.close(1);
@@ -120,7 +120,7 @@ namespace GeneXus.Programs {
          }
          pr_default.close(0);
          // The year is formatted into a 10-wide field with leading spaces; this trim removes them.
-         AV10CActCod = (string)(StringUtil.Trim( AV10CActCod));
+         AV10CActCod = StringUtil.Trim( AV10CActCod);
          cleanup();
       }
 

@@ -81,7 +81,7 @@ namespace GeneXus.Programs {
          if ( (pr_default.getStatus(0) == 1) )
          {
             context.Gx_err = 1;
-            Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+            Gx_emsg = context.GetMessage( "GXM_noupdate", "");
          }
          else
          {
@@ -113,7 +113,7 @@ namespace GeneXus.Programs {
          A603AActPgmNom = "";
          A604AActPgmDes = "";
          A605AActDes = "";
-         A606AActFch = (DateTime)(DateTime.MinValue);
+         A606AActFch = DateTime.MinValue;
          Gx_emsg = "";
          pr_default = new DataStoreProvider(context, new pract_guardar_auditoria__default(),
             new Object[][] {

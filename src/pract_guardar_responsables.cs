@@ -134,7 +134,7 @@ namespace GeneXus.Programs
                   return  ;
                }
             }
-            AV19GXV1 = (int)(AV19GXV1+1);
+            AV19GXV1 = AV19GXV1+1;
          }
          cleanup();
       }
@@ -167,7 +167,7 @@ namespace GeneXus.Programs
          if ( (pr_default.getStatus(4) == 1) )
          {
             context.Gx_err = 1;
-            Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+            Gx_emsg = context.GetMessage( "GXM_noupdate", "");
          }
          else
          {
@@ -209,7 +209,7 @@ namespace GeneXus.Programs
          A228CActResEstado = "";
          A175ActRespFchIni = DateTime.MinValue;
          // The date fields start at DateTime.MinValue until S111 copies the dates passed in.
-         A174ActRespFchFin = (DateTime)(DateTime.MinValue);
+         A174ActRespFchFin = DateTime.MinValue;
          Gx_emsg = "";
          pr_default = new DataStoreProvider(context, new pract_guardar_responsables__default(),
             new Object[][] {

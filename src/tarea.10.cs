@@ -20,9 +20,9 @@ namespace GeneXus.Programs {
 			Z217CActEst = "";
 			// Every string and date field is first given an empty or minimum value so no field is
 			// null before the defaults further down and the query results fill them.
-			Z221CActFchIni = (DateTime)(DateTime.MinValue);
-			Z219CActFchFin = (DateTime)(DateTime.MinValue);
-			Z224CActFchRepr = (DateTime)(DateTime.MinValue);
+			Z221CActFchIni = DateTime.MinValue;
+			Z219CActFchFin = DateTime.MinValue;
+			Z224CActFchRepr = DateTime.MinValue;
 			Z2FATCLICod = "";
 			Z3TTraCod = "";
 			Z4TrabCod = "";
@@ -32,8 +32,8 @@ namespace GeneXus.Programs {
 			gxfirstwebparm = "";
 			gxfirstwebparm_bkp = "";
 			A1CActCod = "";
-			A221CActFchIni = (DateTime)(DateTime.MinValue);
-			A219CActFchFin = (DateTime)(DateTime.MinValue);
+			A221CActFchIni = DateTime.MinValue;
+			A219CActFchFin = DateTime.MinValue;
 			AV10TrabCod = "";
 			A3TTraCod = "";
 			A4TrabCod = "";
@@ -52,7 +52,7 @@ namespace GeneXus.Programs {
 			ucTab2 = new GeneXus.WebControls.GXUserControl();
 			lblTabpage2_title_Jsonclick = "";
 			A215CActDes = "";
-			A224CActFchRepr = (DateTime)(DateTime.MinValue);
+			A224CActFchRepr = DateTime.MinValue;
 			A638TareClie = "";
 			A216CActComExt = "";
 			lblTabpage1_title_Jsonclick = "";
@@ -63,12 +63,12 @@ namespace GeneXus.Programs {
 			lblTexthtml3_Jsonclick = "";
 			A217CActEst = "";
 			A233CActResponsables = "";
-			A222CActFchIniAct = (DateTime)(DateTime.MinValue);
-			A220CActFchFinAct = (DateTime)(DateTime.MinValue);
+			A222CActFchIniAct = DateTime.MinValue;
+			A220CActFchFinAct = DateTime.MinValue;
 			A311FATCLINom = "";
 			A639TareClieNom = "";
 			A225CActFechaProg = "";
-			A223CActFchLim = (DateTime)(DateTime.MinValue);
+			A223CActFchLim = DateTime.MinValue;
 			A171ActReqUseNom = "";
 			A172ActReqUseApePat = "";
 			A173ActReqUseApeMat = "";
@@ -321,16 +321,16 @@ namespace GeneXus.Programs {
 			T000849_A3TTraCod = new string[] {""} ;
 			T000849_n3TTraCod = new bool[] {false} ;
 			T000849_A658TTraDes = new string[] {""} ;
-			GXt_dtime6 = (DateTime)(DateTime.MinValue);
-			GXt_dtime5 = (DateTime)(DateTime.MinValue);
+			GXt_dtime6 = DateTime.MinValue;
+			GXt_dtime5 = DateTime.MinValue;
 			T000851_A227CActNroResp = new short[1] ;
 			T000854_A229CActPAvaEst = new short[1] ;
 			GXt_char1 = "";
 			GXt_date4 = DateTime.MinValue;
 			Z233CActResponsables = "";
-			Z222CActFchIniAct = (DateTime)(DateTime.MinValue);
-			Z220CActFchFinAct = (DateTime)(DateTime.MinValue);
-			Z223CActFchLim = (DateTime)(DateTime.MinValue);
+			Z222CActFchIniAct = DateTime.MinValue;
+			Z220CActFchFinAct = DateTime.MinValue;
+			Z223CActFchLim = DateTime.MinValue;
 			T000855_A651TrabDes = new string[] {""} ;
 			ZV10TrabCod = "";
 			T000856_A658TTraDes = new string[] {""} ;
@@ -487,8 +487,7 @@ namespace GeneXus.Programs {
 			cursorDefinitions();
 			// One slot is returned, but no cursor is ever created in it, so the single entry stays
 			// null.
-			ICursor[] cursors = new ICursor[1] ;
-			return cursors ;
+			return new ICursor[1] ;
 		}
 
 		private void cursorDefinitions( )

@@ -207,7 +207,7 @@ namespace GeneXus.Programs {
             // The count arrives as text and is truncated to a short. It is echoed back as up to 4
             // integer digits, so 12 becomes "12".
             A227CActNroResp = (short)(NumberUtil.Val( GetNextPar( ), "."));
-            AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+            AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
             setAjaxCallMode();
             if ( ! IsValidAjaxCall( true) )
             {
@@ -357,7 +357,7 @@ namespace GeneXus.Programs {
          // encrypted with the server key.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
          {
-            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", (DateTime)(DateTime.MinValue), "", (short)(0));
+            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0);
          }
          // GXKey is always read back from the cookie, so every request uses the key tied to this
          // browser session.
@@ -383,8 +383,8 @@ namespace GeneXus.Programs {
             Form.Meta.addItem("description", "Tarea", 0) ;
          }
          context.wjLoc = "";
-         context.nUserReturn = (short)(0);
-         context.wbHandled = (short)(0);
+         context.nUserReturn = 0;
+         context.wbHandled = 0;
          // Focus starts on the task code field on every request.
          GX_FocusControl = edtCActCod_Internalname;
          AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
@@ -536,26 +536,26 @@ namespace GeneXus.Programs {
          {
             // Priority is kept as a number but the combo works on text. It is formatted as one
             // digit with no decimals (3 becomes "3"), checked, and then parsed back.
-            A232CActPrio = (short)(NumberUtil.Val( cmbCActPrio.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0))), "."));
+            A232CActPrio = (short)(NumberUtil.Val( cmbCActPrio.getValidValue(StringUtil.Trim( StringUtil.Str( A232CActPrio, 1, 0))), "."));
             n232CActPrio = false;
-            AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+            AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
          }
          if ( context.isAjaxRequest( ) )
          {
-            cmbCActPrio.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+            cmbCActPrio.CurrentValue = StringUtil.Trim( StringUtil.Str( A232CActPrio, 1, 0));
             AssignProp("", false, cmbCActPrio_Internalname, "Values", cmbCActPrio.ToJavascriptSource(), true);
          }
          if ( cmbCactEstado.ItemCount > 0 )
          {
             // Status goes through the same one-digit round trip as priority. A value of 10 or more
             // cannot be shown in that width.
-            A218CactEstado = (short)(NumberUtil.Val( cmbCactEstado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0))), "."));
+            A218CactEstado = (short)(NumberUtil.Val( cmbCactEstado.getValidValue(StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0))), "."));
             n218CactEstado = false;
-            AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+            AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
          }
          if ( context.isAjaxRequest( ) )
          {
-            cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+            cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0));
             AssignProp("", false, cmbCactEstado_Internalname, "Values", cmbCactEstado.ToJavascriptSource(), true);
          }
       }

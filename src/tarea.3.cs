@@ -32,8 +32,8 @@ namespace GeneXus.Programs {
             WebComp_Component1.setjustcreated();
             // The component gets the current mode so it can follow the page's display, update or
             // delete state.
-            WebComp_Component1.componentprepare(new Object[] {(string)"W0082",(string)"",(string)Gx_mode});
-            WebComp_Component1.componentbind(new Object[] {(string)""});
+            WebComp_Component1.componentprepare(new Object[] {"W0082","",Gx_mode});
+            WebComp_Component1.componentbind(new Object[] {""});
             // In full Ajax mode the component is drawn inside its wrapper so the browser can
             // replace just that block.
             if ( isFullAjaxMode( ) )
@@ -80,54 +80,54 @@ namespace GeneXus.Programs {
                Z218CactEstado = (short)(context.localUtil.CToN( cgiGet( "Z218CactEstado"), ".", ","));
                // Null flags here test the A value, not the Z value just read, so they reflect
                // whatever A held before this post was parsed.
-               n218CactEstado = (bool)((0==A218CactEstado) ? true : false);
+               n218CactEstado = (0==A218CactEstado);
                Z638TareClie = cgiGet( "Z638TareClie");
-               n638TareClie = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie)) ? true : false));
+               n638TareClie = (String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie)));
                Z215CActDes = cgiGet( "Z215CActDes");
-               n215CActDes = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes)) ? true : false));
+               n215CActDes = (String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes)));
                Z217CActEst = cgiGet( "Z217CActEst");
-               n217CActEst = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst)) ? true : false));
+               n217CActEst = (String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst)));
                Z221CActFchIni = context.localUtil.CToD( cgiGet( "Z221CActFchIni"), 0);
-               n221CActFchIni = (bool)((DateTime.MinValue==A221CActFchIni) ? true : false);
+               n221CActFchIni = (DateTime.MinValue==A221CActFchIni);
                Z219CActFchFin = context.localUtil.CToD( cgiGet( "Z219CActFchFin"), 0);
-               n219CActFchFin = (bool)((DateTime.MinValue==A219CActFchFin) ? true : false);
+               n219CActFchFin = (DateTime.MinValue==A219CActFchFin);
                Z231CActPorAva = (short)(context.localUtil.CToN( cgiGet( "Z231CActPorAva"), ".", ","));
-               n231CActPorAva = (bool)((0==A231CActPorAva) ? true : false);
+               n231CActPorAva = (0==A231CActPorAva);
                Z649TipoAct = (short)(context.localUtil.CToN( cgiGet( "Z649TipoAct"), ".", ","));
-               n649TipoAct = (bool)((0==A649TipoAct) ? true : false);
+               n649TipoAct = (0==A649TipoAct);
                Z360Global = (short)(context.localUtil.CToN( cgiGet( "Z360Global"), ".", ","));
-               n360Global = (bool)((0==A360Global) ? true : false);
+               n360Global = (0==A360Global);
                Z232CActPrio = (short)(context.localUtil.CToN( cgiGet( "Z232CActPrio"), ".", ","));
-               n232CActPrio = (bool)((0==A232CActPrio) ? true : false);
+               n232CActPrio = (0==A232CActPrio);
                Z224CActFchRepr = context.localUtil.CToD( cgiGet( "Z224CActFchRepr"), 0);
-               n224CActFchRepr = (bool)((DateTime.MinValue==A224CActFchRepr) ? true : false);
+               n224CActFchRepr = (DateTime.MinValue==A224CActFchRepr);
                Z2FATCLICod = cgiGet( "Z2FATCLICod");
-               n2FATCLICod = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod)) ? true : false));
+               n2FATCLICod = (String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod)));
                Z3TTraCod = cgiGet( "Z3TTraCod");
-               n3TTraCod = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)) ? true : false));
+               n3TTraCod = (String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)));
                Z4TrabCod = cgiGet( "Z4TrabCod");
-               n4TrabCod = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)) ? true : false));
+               n4TrabCod = (String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)));
                Z5ActReqUseCod = cgiGet( "Z5ActReqUseCod");
-               n5ActReqUseCod = (bool)((String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod)) ? true : false));
+               n5ActReqUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod)));
                Z6ActSupUseCod = cgiGet( "Z6ActSupUseCod");
                // Protected values are first restored from their saved copies and then read again
                // from their own hidden fields below; the later read wins, and that value is the
                // one checked by the hash.
                A217CActEst = cgiGet( "Z217CActEst");
                n217CActEst = false;
-               n217CActEst = (String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst)) ? true : false);
+               n217CActEst = String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst));
                A649TipoAct = (short)(context.localUtil.CToN( cgiGet( "Z649TipoAct"), ".", ","));
                n649TipoAct = false;
-               n649TipoAct = (bool)((0==A649TipoAct) ? true : false);
+               n649TipoAct = (0==A649TipoAct);
                A360Global = (short)(context.localUtil.CToN( cgiGet( "Z360Global"), ".", ","));
                n360Global = false;
-               n360Global = (bool)((0==A360Global) ? true : false);
+               n360Global = (0==A360Global);
                A2FATCLICod = cgiGet( "Z2FATCLICod");
                n2FATCLICod = false;
-               n2FATCLICod = (String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod)) ? true : false);
+               n2FATCLICod = String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod));
                A5ActReqUseCod = cgiGet( "Z5ActReqUseCod");
                n5ActReqUseCod = false;
-               n5ActReqUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod)) ? true : false);
+               n5ActReqUseCod = String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod));
                A6ActSupUseCod = cgiGet( "Z6ActSupUseCod");
                IsConfirmed = (short)(context.localUtil.CToN( cgiGet( "IsConfirmed"), ".", ","));
                IsModified = (short)(context.localUtil.CToN( cgiGet( "IsModified"), ".", ","));
@@ -159,19 +159,19 @@ namespace GeneXus.Programs {
                // This overrides the client read above with the hidden field value; n2FATCLICod is
                // set again because an empty code means null.
                A2FATCLICod = cgiGet( "FATCLICOD");
-               n2FATCLICod = (String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod)) ? true : false);
+               n2FATCLICod = String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod));
                AV10TrabCod = cgiGet( "vTRABCOD");
                Gx_BScreen = (short)(context.localUtil.CToN( cgiGet( "vGXBSCREEN"), ".", ","));
                A5ActReqUseCod = cgiGet( "ACTREQUSECOD");
-               n5ActReqUseCod = (String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod)) ? true : false);
+               n5ActReqUseCod = String.IsNullOrEmpty(StringUtil.RTrim( A5ActReqUseCod));
                A6ActSupUseCod = cgiGet( "ACTSUPUSECOD");
                Gx_date = context.localUtil.CToD( cgiGet( "vTODAY"), 0);
                A217CActEst = cgiGet( "CACTEST");
-               n217CActEst = (String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst)) ? true : false);
+               n217CActEst = String.IsNullOrEmpty(StringUtil.RTrim( A217CActEst));
                A649TipoAct = (short)(context.localUtil.CToN( cgiGet( "TIPOACT"), ".", ","));
-               n649TipoAct = (bool)((0==A649TipoAct) ? true : false);
+               n649TipoAct = (0==A649TipoAct);
                A360Global = (short)(context.localUtil.CToN( cgiGet( "GLOBAL"), ".", ","));
-               n360Global = (bool)((0==A360Global) ? true : false);
+               n360Global = (0==A360Global);
                A227CActNroResp = (short)(context.localUtil.CToN( cgiGet( "CACTNRORESP"), ".", ","));
                A229CActPAvaEst = (short)(context.localUtil.CToN( cgiGet( "CACTPAVAEST"), ".", ","));
                A651TrabDes = cgiGet( "TRABDES");
@@ -193,7 +193,7 @@ namespace GeneXus.Programs {
                A215CActDes = cgiGet( edtCActDes_Internalname);
                n215CActDes = false;
                AssignAttri("", false, "A215CActDes", A215CActDes);
-               n215CActDes = (String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes)) ? true : false);
+               n215CActDes = String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes));
                // Each date is checked before conversion; on failure an error is queued, focus
                // moves to the field and the date is set to the minimum value, which the next flag
                // line then marks as null.
@@ -216,7 +216,7 @@ namespace GeneXus.Programs {
                }
                // An empty or invalid date ends as DateTime.MinValue, and that value is what marks
                // the column as null.
-               n221CActFchIni = (bool)((DateTime.MinValue==A221CActFchIni) ? true : false);
+               n221CActFchIni = (DateTime.MinValue==A221CActFchIni);
                if ( context.localUtil.VCDate( cgiGet( edtCActFchFin_Internalname), 2) == 0 )
                {
                   GX_msglist.addItem(context.GetMessage( "GXM_faildate", new   object[]  {"Fecha Fin"}), 1, "CACTFCHFIN");
@@ -234,7 +234,7 @@ namespace GeneXus.Programs {
                   n219CActFchFin = false;
                   AssignAttri("", false, "A219CActFchFin", context.localUtil.Format(A219CActFchFin, "99/99/9999"));
                }
-               n219CActFchFin = (bool)((DateTime.MinValue==A219CActFchFin) ? true : false);
+               n219CActFchFin = (DateTime.MinValue==A219CActFchFin);
                if ( context.localUtil.VCDate( cgiGet( edtCActFchRepr_Internalname), 2) == 0 )
                {
                   GX_msglist.addItem(context.GetMessage( "GXM_faildate", new   object[]  {"Fecha de Reprogramación"}), 1, "CACTFCHREPR");
@@ -252,10 +252,10 @@ namespace GeneXus.Programs {
                   n224CActFchRepr = false;
                   AssignAttri("", false, "A224CActFchRepr", context.localUtil.Format(A224CActFchRepr, "99/99/9999"));
                }
-               n224CActFchRepr = (bool)((DateTime.MinValue==A224CActFchRepr) ? true : false);
+               n224CActFchRepr = (DateTime.MinValue==A224CActFchRepr);
                // Progress accepts 0 to 999, matching its three-digit display; out of range gives a
                // bad-number error and stores 0.
-               if ( ( context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ",") > Convert.ToDecimal( 999 )) )
+               if ( ( context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ",") < 0) || ( context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ",") > 999) )
                {
                   GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "CACTPORAVA");
                   AnyError = 1;
@@ -264,47 +264,47 @@ namespace GeneXus.Programs {
                   wbErr = true;
                   A231CActPorAva = 0;
                   n231CActPorAva = false;
-                  AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+                  AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
                }
                else
                {
                   A231CActPorAva = (short)(context.localUtil.CToN( cgiGet( edtCActPorAva_Internalname), ".", ","));
                   n231CActPorAva = false;
-                  AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+                  AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
                }
                // A progress of 0 is treated as null, so 0 and empty are not told apart when saved.
-               n231CActPorAva = (bool)((0==A231CActPorAva) ? true : false);
+               n231CActPorAva = (0==A231CActPorAva);
                dynTrabCod.CurrentValue = cgiGet( dynTrabCod_Internalname);
                A4TrabCod = cgiGet( dynTrabCod_Internalname);
                n4TrabCod = false;
                AssignAttri("", false, "A4TrabCod", A4TrabCod);
-               n4TrabCod = (String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)) ? true : false);
+               n4TrabCod = String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod));
                dynTTraCod.CurrentValue = cgiGet( dynTTraCod_Internalname);
                A3TTraCod = cgiGet( dynTTraCod_Internalname);
                n3TTraCod = false;
                AssignAttri("", false, "A3TTraCod", A3TTraCod);
-               n3TTraCod = (String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)) ? true : false);
+               n3TTraCod = String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod));
                A638TareClie = cgiGet( edtTareClie_Internalname);
                n638TareClie = false;
                AssignAttri("", false, "A638TareClie", A638TareClie);
-               n638TareClie = (String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie)) ? true : false);
+               n638TareClie = String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie));
                cmbCActPrio.CurrentValue = cgiGet( cmbCActPrio_Internalname);
                // Combo values are parsed as numbers; an empty selection becomes 0, which for
                // priority marks the value as null.
                A232CActPrio = (short)(NumberUtil.Val( cgiGet( cmbCActPrio_Internalname), "."));
                n232CActPrio = false;
-               AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
-               n232CActPrio = (bool)((0==A232CActPrio) ? true : false);
+               AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
+               n232CActPrio = (0==A232CActPrio);
                cmbCactEstado.CurrentValue = cgiGet( cmbCactEstado_Internalname);
                // Status sets no null flag from the combo value, unlike priority, so 0 is kept as a
                // value here.
                A218CactEstado = (short)(NumberUtil.Val( cgiGet( cmbCactEstado_Internalname), "."));
                n218CactEstado = false;
-               AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+               AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
                A216CActComExt = cgiGet( edtCActComExt_Internalname);
                n216CActComExt = false;
                AssignAttri("", false, "A216CActComExt", A216CActComExt);
-               n216CActComExt = (String.IsNullOrEmpty(StringUtil.RTrim( A216CActComExt)) ? true : false);
+               n216CActComExt = String.IsNullOrEmpty(StringUtil.RTrim( A216CActComExt));
                /* Read saved values. */
                GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
                forbiddenHiddens = new GXProperties();
@@ -318,8 +318,8 @@ namespace GeneXus.Programs {
                forbiddenHiddens.Add("ActSupUseCod", StringUtil.RTrim( context.localUtil.Format( A6ActSupUseCod, "")));
                // Numeric values are formatted with the same picture as when the hash was made; a
                // different format would change the hashed text and fail every check.
-               forbiddenHiddens.Add("TipoAct", context.localUtil.Format( (decimal)(A649TipoAct), "ZZZ9"));
-               forbiddenHiddens.Add("Global", context.localUtil.Format( (decimal)(A360Global), "ZZZ9"));
+               forbiddenHiddens.Add("TipoAct", context.localUtil.Format( A649TipoAct, "ZZZ9"));
+               forbiddenHiddens.Add("Global", context.localUtil.Format( A360Global, "ZZZ9"));
                hsh = cgiGet( "hsh");
                // The tamper check runs only when the posted key still matches its saved value or
                // the mode is insert; if the key was edited in the form, the hash is not checked
@@ -523,7 +523,7 @@ namespace GeneXus.Programs {
 
       public GeneXus.Utils.GxContentInfo GetContentInfo( )
       {
-         return (GeneXus.Utils.GxContentInfo)null ;
+         return null ;
       }
 
       protected void disable_std_buttons( )
@@ -535,7 +535,7 @@ namespace GeneXus.Programs {
             if ( IsDsp( ) )
             {
                bttBtn_enter_Visible = 0;
-               AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+               AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
             }
             DisableAttributes088( ) ;
          }
@@ -579,7 +579,7 @@ namespace GeneXus.Programs {
          if ( AnyError == 0 )
          {
             IsConfirmed = 1;
-            AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+            AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          }
       }
 

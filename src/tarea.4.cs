@@ -36,7 +36,7 @@ namespace GeneXus.Programs
 			lblTxttitulo_Caption = GXt_char1;
 			AssignProp("", false, lblTxttitulo_Internalname, "Caption", lblTxttitulo_Caption, true);
 			edtCActCod_Visible = 0;
-			AssignProp("", false, edtCActCod_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtCActCod_Visible), 5, 0), true);
+			AssignProp("", false, edtCActCod_Internalname, "Visible", StringUtil.LTrimStr( edtCActCod_Visible, 5, 0), true);
 			AV12SDT_RESPONSABLE.FromXml(AV8WEBSESSION.Get("SES_SDTACT_RESPONSABLE"), null, "SDT_RESPONSABLECollection", "Intranetu8");
 			AV13SDT_COLABORADOR.FromXml(AV8WEBSESSION.Get("SES_SDTLIS_COLABORADOR"), null, "SDT_RESPONSABLECollection", "Intranetu8");
 			// Collaborators are loaded and the entry audit is written only on the first GET.
@@ -213,13 +213,13 @@ namespace GeneXus.Programs
 			GXATRABCOD_html088( ) ;
 			// The status combo is always disabled, so users cannot change it on this form.
 			cmbCactEstado.Enabled = 0;
-			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbCactEstado.Enabled), 5, 0), true);
+			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( cmbCactEstado.Enabled, 5, 0), true);
 			Gx_date = DateTimeUtil.Today( context);
 			AssignAttri("", false, "Gx_date", context.localUtil.Format(Gx_date, "99/99/99"));
 			Gx_BScreen = 0;
-			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 			cmbCactEstado.Enabled = 0;
-			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbCactEstado.Enabled), 5, 0), true);
+			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( cmbCactEstado.Enabled, 5, 0), true);
 		}
 
 		protected void standaloneModal( )
@@ -233,12 +233,12 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
 			{
 				bttBtn_enter_Enabled = 0;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtn_enter_Enabled = 1;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			// In every mode except insert, the key comes from the AV7CActCod parameter, so the
 			// record being edited or shown is fixed by the caller and not by the form.
@@ -273,26 +273,26 @@ namespace GeneXus.Programs
 			{
 				A231CActPorAva = 0;
 				n231CActPorAva = false;
-				AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+				AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
 			}
 			if ( IsIns( )  && (0==A649TipoAct) && ( Gx_BScreen == 0 ) )
 			{
 				A649TipoAct = 0;
 				n649TipoAct = false;
-				AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( (decimal)(A649TipoAct), 4, 0));
+				AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( A649TipoAct, 4, 0));
 			}
 			if ( IsIns( )  && (0==A360Global) && ( Gx_BScreen == 0 ) )
 			{
 				A360Global = 0;
 				n360Global = false;
-				AssignAttri("", false, "A360Global", StringUtil.LTrimStr( (decimal)(A360Global), 4, 0));
+				AssignAttri("", false, "A360Global", StringUtil.LTrimStr( A360Global, 4, 0));
 			}
 			if ( IsIns( )  && (0==A232CActPrio) && ( Gx_BScreen == 0 ) )
 			{
 				// New tasks start with priority 3 unless one was already chosen.
 				A232CActPrio = 3;
 				n232CActPrio = false;
-				AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+				AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
 			}
 			// Start and end dates both default to today's date, taken from Gx_date in
 			// standaloneNotModal. That method must run before this one, or the dates would be
@@ -347,7 +347,7 @@ namespace GeneXus.Programs
 				else
 				{
 					A227CActNroResp = 0;
-					AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+					AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
 				}
 				pr_default.close(9);
 				/* Using cursor T00086 */
@@ -361,7 +361,7 @@ namespace GeneXus.Programs
 				else
 				{
 					A229CActPAvaEst = 0;
-					AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+					AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
 				}
 				pr_default.close(2);
 				GXt_char1 = A233CActResponsables;
@@ -372,8 +372,8 @@ namespace GeneXus.Programs
 				GXt_int3 = (short)(A226CActNroAct);
 				new pract_retornar_nro_actividades(context ).execute(  A1CActCod, out  GXt_int3) ;
 				AssignAttri("", false, "A1CActCod", A1CActCod);
-				A226CActNroAct = (int)(GXt_int3);
-				AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+				A226CActNroAct = GXt_int3;
+				AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
 				GXt_date4 = A222CActFchIniAct;
 				new pract_retornar_fch_actividades(context ).execute(  A1CActCod,  "I", out  GXt_date4) ;
 				AssignAttri("", false, "A1CActCod", A1CActCod);
@@ -431,7 +431,7 @@ namespace GeneXus.Programs
 			{
 				RcdFound8 = 1;
 				A218CactEstado = T000816_A218CactEstado[0];
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 				n218CactEstado = T000816_n218CactEstado[0];
 				A311FATCLINom = T000816_A311FATCLINom[0];
 				n311FATCLINom = T000816_n311FATCLINom[0];
@@ -453,7 +453,7 @@ namespace GeneXus.Programs
 				AssignAttri("", false, "A219CActFchFin", context.localUtil.Format(A219CActFchFin, "99/99/9999"));
 				n219CActFchFin = T000816_n219CActFchFin[0];
 				A231CActPorAva = T000816_A231CActPorAva[0];
-				AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+				AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
 				n231CActPorAva = T000816_n231CActPorAva[0];
 				A172ActReqUseApePat = T000816_A172ActReqUseApePat[0];
 				n172ActReqUseApePat = T000816_n172ActReqUseApePat[0];
@@ -472,7 +472,7 @@ namespace GeneXus.Programs
 				A360Global = T000816_A360Global[0];
 				n360Global = T000816_n360Global[0];
 				A232CActPrio = T000816_A232CActPrio[0];
-				AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+				AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
 				n232CActPrio = T000816_n232CActPrio[0];
 				A216CActComExt = T000816_A216CActComExt[0];
 				AssignAttri("", false, "A216CActComExt", A216CActComExt);

@@ -30,7 +30,7 @@ namespace GeneXus.Programs
 			else
 			{
 				A229CActPAvaEst = 0;
-				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
 			}
 			pr_default.close(2);
 			// The procedure returns through an out parameter. The temporary is seeded with the
@@ -44,7 +44,7 @@ namespace GeneXus.Programs
 			new pract_retornar_nro_actividades(context ).execute(  A1CActCod, out  GXt_int3) ;
 			AssignAttri("", false, "A1CActCod", A1CActCod);
 			A226CActNroAct = GXt_int3;
-			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
 			GXt_date4 = A222CActFchIniAct;
 			// "I" asks for the start date of the activities; the call with "F" below asks for the
 			// end date.
@@ -113,25 +113,25 @@ namespace GeneXus.Programs
 			{
 				A218CactEstado = 1;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( A231CActPorAva >= 100 )
 			{
 				A218CactEstado = 3;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( ( 0 < A231CActPorAva ) && ( A231CActPorAva < 100 ) )
 			{
 				A218CactEstado = 2;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( A231CActPorAva == 0 )
 			{
 				A218CactEstado = 1;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace GeneXus.Programs
 			// Gx_BScreen is set to 1 here. The insert-default branch of the status rules at the
 			// end requires it to be 0.
 			Gx_BScreen = 1;
-			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 			standaloneModal( ) ;
 			AV20Pgmname = "Tarea";
 			AssignAttri("", false, "AV20Pgmname", AV20Pgmname);
@@ -162,7 +162,7 @@ namespace GeneXus.Programs
 			{
 				nIsDirty_8 = 1;
 				A227CActNroResp = 0;
-				AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+				AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
 			}
 			pr_default.close(9);
 			/* Using cursor T00086 */
@@ -175,7 +175,7 @@ namespace GeneXus.Programs
 			{
 				nIsDirty_8 = 1;
 				A229CActPAvaEst = 0;
-				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
 			}
 			pr_default.close(2);
 			nIsDirty_8 = 1;
@@ -189,7 +189,7 @@ namespace GeneXus.Programs
 			new pract_retornar_nro_actividades(context ).execute(  A1CActCod, out  GXt_int3) ;
 			AssignAttri("", false, "A1CActCod", A1CActCod);
 			A226CActNroAct = GXt_int3;
-			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
 			nIsDirty_8 = 1;
 			GXt_date4 = A222CActFchIniAct;
 			new pract_retornar_fch_actividades(context ).execute(  A1CActCod,  "I", out  GXt_date4) ;
@@ -340,7 +340,7 @@ namespace GeneXus.Programs
 				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 			}
 			// Progress must lie in 0 to 100 inclusive; 100 itself yields status 3.
-			if ( ( (A231CActPorAva < Convert.ToDecimal(0)) || (A231CActPorAva > Convert.ToDecimal(100)) ) )
+			if ( ( (A231CActPorAva < 0) || (A231CActPorAva > 100) ) )
 			{
 				GX_msglist.addItem("El porcentaje de avance esta fuera del rango [0-100 %]", 1, "CACTPORAVA");
 				AnyError = 1;
@@ -449,28 +449,28 @@ namespace GeneXus.Programs
 				nIsDirty_8 = 1;
 				A218CactEstado = 1;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( A231CActPorAva >= 100 )
 			{
 				nIsDirty_8 = 1;
 				A218CactEstado = 3;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( ( 0 < A231CActPorAva ) && ( A231CActPorAva < 100 ) )
 			{
 				nIsDirty_8 = 1;
 				A218CactEstado = 2;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 			else if ( A231CActPorAva == 0 )
 			{
 				nIsDirty_8 = 1;
 				A218CactEstado = 1;
 				n218CactEstado = false;
-				AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 			}
 		}
 
@@ -510,13 +510,13 @@ namespace GeneXus.Programs
 			else
 			{
 				A227CActNroResp = 0;
-				AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+				AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
 			}
 			GxWebStd.set_html_headers( context, 0, "", "");
 			AddString( "[[") ;
 			// The number is written in at most 4 digits with "." as the decimal separator and
 			// left-trimmed before JSON escaping.
-			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A227CActNroResp), 4, 0, ".", "")))+"\"") ;
+			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A227CActNroResp, 4, 0, ".", "")))+"\"") ;
 			AddString( "]") ;
 			if ( (pr_default.getStatus(11) == 101) )
 			{
@@ -542,11 +542,11 @@ namespace GeneXus.Programs
 			else
 			{
 				A229CActPAvaEst = 0;
-				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+				AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
 			}
 			GxWebStd.set_html_headers( context, 0, "", "");
 			AddString( "[[") ;
-			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A229CActPAvaEst), 3, 0, ".", "")))+"\"") ;
+			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A229CActPAvaEst, 3, 0, ".", "")))+"\"") ;
 			AddString( "]") ;
 			if ( (pr_default.getStatus(12) == 101) )
 			{
@@ -609,7 +609,7 @@ namespace GeneXus.Programs
 			A653TrabNum = T000823_A653TrabNum[0];
 			GxWebStd.set_html_headers( context, 0, "", "");
 			AddString( "[[") ;
-			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A653TrabNum), 9, 0, ".", "")))+"\"") ;
+			AddString( "\""+GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A653TrabNum, 9, 0, ".", "")))+"\"") ;
 			AddString( "]") ;
 			if ( (pr_default.getStatus(14) == 101) )
 			{

@@ -28,7 +28,7 @@ namespace GeneXus.Programs {
 				else
 				{
 					A227CActNroResp = 0;
-					AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+					AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
 				}
 				pr_default.close(25);
 				// The progress estimate is looked up by responsible count and activity code, and
@@ -41,7 +41,7 @@ namespace GeneXus.Programs {
 				else
 				{
 					A229CActPAvaEst = 0;
-					AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+					AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
 				}
 				pr_default.close(26);
 				GXt_char1 = A233CActResponsables;
@@ -56,7 +56,7 @@ namespace GeneXus.Programs {
 				new pract_retornar_nro_actividades(context ).execute(  A1CActCod, out  GXt_int3) ;
 				AssignAttri("", false, "A1CActCod", A1CActCod);
 				A226CActNroAct = GXt_int3;
-				AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+				AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
 				GXt_date4 = A222CActFchIniAct;
 				// "I" asks for the start of the recorded work and "F" for its end. The same
 				// temporary variable is reused for both calls.
@@ -222,7 +222,7 @@ namespace GeneXus.Programs {
 			if ( AnyError != 0 )
 			{
 				context.wjLoc = "";
-				context.nUserReturn = (short)(0);
+				context.nUserReturn = 0;
 			}
 		}
 
@@ -270,8 +270,8 @@ namespace GeneXus.Programs {
 				new pract_getcodigo_actividad(context ).execute(  ref A3TTraCod,  ref A4TrabCod, out  GXt_char1) ;
 				AssignAttri("", false, "A3TTraCod", A3TTraCod);
 				AssignAttri("", false, "A4TrabCod", A4TrabCod);
-				n3TTraCod = (String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)) ? true : false);
-				n4TrabCod = (String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)) ? true : false);
+				n3TTraCod = String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod));
+				n4TrabCod = String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod));
 				A1CActCod = GXt_char1;
 				AssignAttri("", false, "A1CActCod", A1CActCod);
 			}
@@ -292,7 +292,7 @@ namespace GeneXus.Programs {
 			// the end-date check, so at most one date message appears per save.
 			if ( A221CActFchIni > A222CActFchIniAct && A226CActNroAct > 0 )
 			{
-				GX_msglist.addItem("La fecha máxima a ingresar es " + StringUtil.Trim( context.localUtil.DToC( A222CActFchIniAct, 2, "/")) + " debido a que ya existen actividades registradas, Actividad:" + A1CActCod + ", Nro Actividades:" + StringUtil.Trim( StringUtil.Str( (decimal)(A226CActNroAct), 8, 0)), 1, "CACTCOD");
+				GX_msglist.addItem("La fecha máxima a ingresar es " + StringUtil.Trim( context.localUtil.DToC( A222CActFchIniAct, 2, "/")) + " debido a que ya existen actividades registradas, Actividad:" + A1CActCod + ", Nro Actividades:" + StringUtil.Trim( StringUtil.Str( A226CActNroAct, 8, 0)), 1, "CACTCOD");
 				AnyError = 1;
 				GX_FocusControl = edtCActCod_Internalname;
 				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
@@ -303,7 +303,7 @@ namespace GeneXus.Programs {
 			// of 10/03.
 			if ( A219CActFchFin < A220CActFchFinAct && A226CActNroAct > 0 )
 			{
-				GX_msglist.addItem("La fecha mínima a ingresar es " + StringUtil.Trim( context.localUtil.DToC( A220CActFchFinAct, 2, "/")) + " debido a que ya existen actividades registradas, Actividad:" + A1CActCod + ", Nro Actividades:" + StringUtil.Trim( StringUtil.Str( (decimal)(A226CActNroAct), 8, 0)), 1, "CACTCOD");
+				GX_msglist.addItem("La fecha mínima a ingresar es " + StringUtil.Trim( context.localUtil.DToC( A220CActFchFinAct, 2, "/")) + " debido a que ya existen actividades registradas, Actividad:" + A1CActCod + ", Nro Actividades:" + StringUtil.Trim( StringUtil.Str( A226CActNroAct, 8, 0)), 1, "CACTCOD");
 				AnyError = 1;
 				GX_FocusControl = edtCActCod_Internalname;
 				AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
@@ -338,29 +338,29 @@ namespace GeneXus.Programs {
 		protected void DisableAttributes088( )
 		{
 			edtCActCod_Enabled = 0;
-			AssignProp("", false, edtCActCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActCod_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActCod_Internalname, "Enabled", StringUtil.LTrimStr( edtCActCod_Enabled, 5, 0), true);
 			edtCActDes_Enabled = 0;
-			AssignProp("", false, edtCActDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActDes_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActDes_Internalname, "Enabled", StringUtil.LTrimStr( edtCActDes_Enabled, 5, 0), true);
 			edtCActFchIni_Enabled = 0;
-			AssignProp("", false, edtCActFchIni_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFchIni_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActFchIni_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFchIni_Enabled, 5, 0), true);
 			edtCActFchFin_Enabled = 0;
-			AssignProp("", false, edtCActFchFin_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFchFin_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActFchFin_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFchFin_Enabled, 5, 0), true);
 			edtCActFchRepr_Enabled = 0;
-			AssignProp("", false, edtCActFchRepr_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFchRepr_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActFchRepr_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFchRepr_Enabled, 5, 0), true);
 			edtCActPorAva_Enabled = 0;
-			AssignProp("", false, edtCActPorAva_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActPorAva_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActPorAva_Internalname, "Enabled", StringUtil.LTrimStr( edtCActPorAva_Enabled, 5, 0), true);
 			dynTrabCod.Enabled = 0;
-			AssignProp("", false, dynTrabCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynTrabCod.Enabled), 5, 0), true);
+			AssignProp("", false, dynTrabCod_Internalname, "Enabled", StringUtil.LTrimStr( dynTrabCod.Enabled, 5, 0), true);
 			dynTTraCod.Enabled = 0;
-			AssignProp("", false, dynTTraCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynTTraCod.Enabled), 5, 0), true);
+			AssignProp("", false, dynTTraCod_Internalname, "Enabled", StringUtil.LTrimStr( dynTTraCod.Enabled, 5, 0), true);
 			edtTareClie_Enabled = 0;
-			AssignProp("", false, edtTareClie_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTareClie_Enabled), 5, 0), true);
+			AssignProp("", false, edtTareClie_Internalname, "Enabled", StringUtil.LTrimStr( edtTareClie_Enabled, 5, 0), true);
 			cmbCActPrio.Enabled = 0;
-			AssignProp("", false, cmbCActPrio_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbCActPrio.Enabled), 5, 0), true);
+			AssignProp("", false, cmbCActPrio_Internalname, "Enabled", StringUtil.LTrimStr( cmbCActPrio.Enabled, 5, 0), true);
 			cmbCactEstado.Enabled = 0;
-			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(cmbCactEstado.Enabled), 5, 0), true);
+			AssignProp("", false, cmbCactEstado_Internalname, "Enabled", StringUtil.LTrimStr( cmbCactEstado.Enabled, 5, 0), true);
 			edtCActComExt_Enabled = 0;
-			AssignProp("", false, edtCActComExt_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActComExt_Enabled), 5, 0), true);
+			AssignProp("", false, edtCActComExt_Internalname, "Enabled", StringUtil.LTrimStr( edtCActComExt_Enabled, 5, 0), true);
 		}
 
 		protected void send_integrity_lvl_hashes088( )
@@ -470,8 +470,8 @@ namespace GeneXus.Programs {
 			forbiddenHiddens.Add("CActEst", StringUtil.RTrim( context.localUtil.Format( A217CActEst, "")));
 			forbiddenHiddens.Add("ActReqUseCod", StringUtil.RTrim( context.localUtil.Format( A5ActReqUseCod, "")));
 			forbiddenHiddens.Add("ActSupUseCod", StringUtil.RTrim( context.localUtil.Format( A6ActSupUseCod, "")));
-			forbiddenHiddens.Add("TipoAct", context.localUtil.Format( (decimal)(A649TipoAct), "ZZZ9"));
-			forbiddenHiddens.Add("Global", context.localUtil.Format( (decimal)(A360Global), "ZZZ9"));
+			forbiddenHiddens.Add("TipoAct", context.localUtil.Format( A649TipoAct, "ZZZ9"));
+			forbiddenHiddens.Add("Global", context.localUtil.Format( A360Global, "ZZZ9"));
 			GxWebStd.gx_hidden_field( context, "hsh", GetEncryptedHash( forbiddenHiddens.ToString(), GXKey));
 			GXUtil.WriteLog("tarea:[ SendSecurityCheck value for]"+forbiddenHiddens.ToJSonString());
 		}

@@ -24,25 +24,25 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "Z1CActCod", StringUtil.RTrim( Z1CActCod));
          // Estado is written as a single digit with no decimals, matching the one-digit range of
          // the status combo.
-         GxWebStd.gx_hidden_field( context, "Z218CactEstado", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z218CactEstado), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z218CactEstado", StringUtil.LTrim( StringUtil.NToC( Z218CactEstado, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z638TareClie", Z638TareClie);
          GxWebStd.gx_hidden_field( context, "Z215CActDes", Z215CActDes);
          GxWebStd.gx_hidden_field( context, "Z217CActEst", StringUtil.RTrim( Z217CActEst));
          GxWebStd.gx_hidden_field( context, "Z221CActFchIni", context.localUtil.DToC( Z221CActFchIni, 0, "/"));
          GxWebStd.gx_hidden_field( context, "Z219CActFchFin", context.localUtil.DToC( Z219CActFchFin, 0, "/"));
          // Progress is written with up to 3 digits and no decimals.
-         GxWebStd.gx_hidden_field( context, "Z231CActPorAva", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z231CActPorAva), 3, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z649TipoAct", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z649TipoAct), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z360Global", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z360Global), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "Z232CActPrio", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z232CActPrio), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z231CActPorAva", StringUtil.LTrim( StringUtil.NToC( Z231CActPorAva, 3, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z649TipoAct", StringUtil.LTrim( StringUtil.NToC( Z649TipoAct, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z360Global", StringUtil.LTrim( StringUtil.NToC( Z360Global, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z232CActPrio", StringUtil.LTrim( StringUtil.NToC( Z232CActPrio, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z224CActFchRepr", context.localUtil.DToC( Z224CActFchRepr, 0, "/"));
          GxWebStd.gx_hidden_field( context, "Z2FATCLICod", Z2FATCLICod);
          GxWebStd.gx_hidden_field( context, "Z3TTraCod", StringUtil.RTrim( Z3TTraCod));
          GxWebStd.gx_hidden_field( context, "Z4TrabCod", StringUtil.RTrim( Z4TrabCod));
          GxWebStd.gx_hidden_field( context, "Z5ActReqUseCod", Z5ActReqUseCod);
          GxWebStd.gx_hidden_field( context, "Z6ActSupUseCod", Z6ActSupUseCod);
-         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsConfirmed), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsModified), 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( IsConfirmed, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( IsModified, 4, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
          // The signed token is built from the same formatted Mode value that is sent beside it. A
          // posted Mode that no longer matches its token can then be told apart from the one the
@@ -53,7 +53,7 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "CACTRESPONSABLES", A233CActResponsables);
          // The task number goes out with up to 8 digits and the job number with up to 9. These
          // widths must match the client's parsing of these fields.
-         GxWebStd.gx_hidden_field( context, "CACTNROACT", StringUtil.LTrim( StringUtil.NToC( (decimal)(A226CActNroAct), 8, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CACTNROACT", StringUtil.LTrim( StringUtil.NToC( A226CActNroAct, 8, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "CACTFCHINIACT", context.localUtil.DToC( A222CActFchIniAct, 0, "/"));
          GxWebStd.gx_hidden_field( context, "CACTFCHFINACT", context.localUtil.DToC( A220CActFchFinAct, 0, "/"));
          GxWebStd.gx_hidden_field( context, "FATCLINOM", A311FATCLINom);
@@ -74,25 +74,25 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "gxhash_vCACTCOD", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV7CActCod, "")), context));
          GxWebStd.gx_hidden_field( context, "FATCLICOD", A2FATCLICod);
          GxWebStd.gx_hidden_field( context, "vTRABCOD", StringUtil.RTrim( AV10TrabCod));
-         GxWebStd.gx_hidden_field( context, "vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( (decimal)(Gx_BScreen), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( Gx_BScreen, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "ACTREQUSECOD", A5ActReqUseCod);
          GxWebStd.gx_hidden_field( context, "ACTSUPUSECOD", A6ActSupUseCod);
          // Today's date is sent so the client works with the same Gx_date the server used for the
          // date defaults.
          GxWebStd.gx_hidden_field( context, "vTODAY", context.localUtil.DToC( Gx_date, 0, "/"));
          GxWebStd.gx_hidden_field( context, "CACTEST", StringUtil.RTrim( A217CActEst));
-         GxWebStd.gx_hidden_field( context, "TIPOACT", StringUtil.LTrim( StringUtil.NToC( (decimal)(A649TipoAct), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "GLOBAL", StringUtil.LTrim( StringUtil.NToC( (decimal)(A360Global), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CACTNRORESP", StringUtil.LTrim( StringUtil.NToC( (decimal)(A227CActNroResp), 4, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "CACTPAVAEST", StringUtil.LTrim( StringUtil.NToC( (decimal)(A229CActPAvaEst), 3, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "TIPOACT", StringUtil.LTrim( StringUtil.NToC( A649TipoAct, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GLOBAL", StringUtil.LTrim( StringUtil.NToC( A360Global, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CACTNRORESP", StringUtil.LTrim( StringUtil.NToC( A227CActNroResp, 4, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "CACTPAVAEST", StringUtil.LTrim( StringUtil.NToC( A229CActPAvaEst, 3, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "TRABDES", A651TrabDes);
          GxWebStd.gx_hidden_field( context, "TTRADES", A658TTraDes);
-         GxWebStd.gx_hidden_field( context, "TRABNUM", StringUtil.LTrim( StringUtil.NToC( (decimal)(A653TrabNum), 9, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "TRABNUM", StringUtil.LTrim( StringUtil.NToC( A653TrabNum, 9, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV20Pgmname));
          GxWebStd.gx_hidden_field( context, "vPGMDESC", StringUtil.RTrim( AV19Pgmdesc));
          GxWebStd.gx_hidden_field( context, "TAB2_Objectcall", StringUtil.RTrim( Tab2_Objectcall));
          GxWebStd.gx_hidden_field( context, "TAB2_Enabled", StringUtil.BoolToStr( Tab2_Enabled));
-         GxWebStd.gx_hidden_field( context, "TAB2_Pagecount", StringUtil.LTrim( StringUtil.NToC( (decimal)(Tab2_Pagecount), 9, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "TAB2_Pagecount", StringUtil.LTrim( StringUtil.NToC( Tab2_Pagecount, 9, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "TAB2_Class", StringUtil.RTrim( Tab2_Class));
          GxWebStd.gx_hidden_field( context, "TAB2_Historymanagement", StringUtil.BoolToStr( Tab2_Historymanagement));
       }
@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
          SendCloseFormHiddens( ) ;
          GxWebStd.gx_hidden_field( context, "GX_FocusControl", GX_FocusControl);
          SendAjaxEncryptionKey();
-         SendSecurityToken((string)(sPrefix));
+         SendSecurityToken(sPrefix);
          SendComponentObjects();
          SendServerCommands();
          SendState();
@@ -145,8 +145,8 @@ namespace GeneXus.Programs {
             WebComp_Component1.setjustcreated();
             // The component is prepared with the "W0082" prefix and the form's current mode, so
             // the assignee list follows whether the task is being inserted, updated or shown.
-            WebComp_Component1.componentprepare(new Object[] {(string)"W0082",(string)"",(string)Gx_mode});
-            WebComp_Component1.componentbind(new Object[] {(string)""});
+            WebComp_Component1.componentprepare(new Object[] {"W0082","",Gx_mode});
+            WebComp_Component1.componentbind(new Object[] {""});
             // In full Ajax mode the component is drawn inside the "gxHTMLWrpW0082" wrapper, so the
             // client can replace that region alone.
             if ( isFullAjaxMode( ) )
@@ -169,8 +169,8 @@ namespace GeneXus.Programs {
                WebComp_Component1_Component = "WCACT_RESPONSABLES2";
             }
             WebComp_Component1.setjustcreated();
-            WebComp_Component1.componentprepare(new Object[] {(string)"W0082",(string)"",(string)Gx_mode});
-            WebComp_Component1.componentbind(new Object[] {(string)""});
+            WebComp_Component1.componentprepare(new Object[] {"W0082","",Gx_mode});
+            WebComp_Component1.componentbind(new Object[] {""});
             if ( isFullAjaxMode( ) )
             {
                context.httpAjaxContext.ajax_rspStartCmp("gxHTMLWrpW0082");
@@ -234,7 +234,7 @@ namespace GeneXus.Programs {
          AV10TrabCod = "";
          AssignAttri("", false, "AV10TrabCod", AV10TrabCod);
          A229CActPAvaEst = 0;
-         AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( (decimal)(A229CActPAvaEst), 3, 0));
+         AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrimStr( A229CActPAvaEst, 3, 0));
          A176ActSupFullName = "";
          AssignAttri("", false, "A176ActSupFullName", A176ActSupFullName);
          A170ActReqFullName = "";
@@ -250,7 +250,7 @@ namespace GeneXus.Programs {
          A222CActFchIniAct = DateTime.MinValue;
          AssignAttri("", false, "A222CActFchIniAct", context.localUtil.Format(A222CActFchIniAct, "99/99/9999"));
          A226CActNroAct = 0;
-         AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+         AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
          A233CActResponsables = "";
          AssignAttri("", false, "A233CActResponsables", A233CActResponsables);
          A2FATCLICod = "";
@@ -264,25 +264,25 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A638TareClie", A638TareClie);
          // The null flag is recomputed after the assignment, so a blank or all-space client code
          // counts as null rather than as an empty value.
-         n638TareClie = (String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie)) ? true : false);
+         n638TareClie = String.IsNullOrEmpty(StringUtil.RTrim( A638TareClie));
          A4TrabCod = "";
          n4TrabCod = false;
          AssignAttri("", false, "A4TrabCod", A4TrabCod);
-         n4TrabCod = (String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)) ? true : false);
+         n4TrabCod = String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod));
          A651TrabDes = "";
          AssignAttri("", false, "A651TrabDes", A651TrabDes);
          A3TTraCod = "";
          n3TTraCod = false;
          AssignAttri("", false, "A3TTraCod", A3TTraCod);
-         n3TTraCod = (String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)) ? true : false);
+         n3TTraCod = String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod));
          A658TTraDes = "";
          AssignAttri("", false, "A658TTraDes", A658TTraDes);
          A653TrabNum = 0;
-         AssignAttri("", false, "A653TrabNum", StringUtil.LTrimStr( (decimal)(A653TrabNum), 9, 0));
+         AssignAttri("", false, "A653TrabNum", StringUtil.LTrimStr( A653TrabNum, 9, 0));
          A215CActDes = "";
          n215CActDes = false;
          AssignAttri("", false, "A215CActDes", A215CActDes);
-         n215CActDes = (String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes)) ? true : false);
+         n215CActDes = String.IsNullOrEmpty(StringUtil.RTrim( A215CActDes));
          A172ActReqUseApePat = "";
          n172ActReqUseApePat = false;
          AssignAttri("", false, "A172ActReqUseApePat", A172ActReqUseApePat);
@@ -302,22 +302,22 @@ namespace GeneXus.Programs {
          n177ActSupUseNom = false;
          AssignAttri("", false, "A177ActSupUseNom", A177ActSupUseNom);
          A227CActNroResp = 0;
-         AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( (decimal)(A227CActNroResp), 4, 0));
+         AssignAttri("", false, "A227CActNroResp", StringUtil.LTrimStr( A227CActNroResp, 4, 0));
          A216CActComExt = "";
          n216CActComExt = false;
          AssignAttri("", false, "A216CActComExt", A216CActComExt);
-         n216CActComExt = (String.IsNullOrEmpty(StringUtil.RTrim( A216CActComExt)) ? true : false);
+         n216CActComExt = String.IsNullOrEmpty(StringUtil.RTrim( A216CActComExt));
          A224CActFchRepr = DateTime.MinValue;
          n224CActFchRepr = false;
          AssignAttri("", false, "A224CActFchRepr", context.localUtil.Format(A224CActFchRepr, "99/99/9999"));
          // A date equal to DateTime.MinValue counts as null, so clearing the rescheduled date
          // stores it as null and not as a real date.
-         n224CActFchRepr = ((DateTime.MinValue==A224CActFchRepr) ? true : false);
+         n224CActFchRepr = (DateTime.MinValue==A224CActFchRepr);
          // New tasks start with estado 1, status "A", start and end dates of today, progress 0 and
          // priority 3.
          A218CactEstado = 1;
          n218CactEstado = false;
-         AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+         AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
          A217CActEst = "A";
          n217CActEst = false;
          AssignAttri("", false, "A217CActEst", A217CActEst);
@@ -330,7 +330,7 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A219CActFchFin", context.localUtil.Format(A219CActFchFin, "99/99/9999"));
          A231CActPorAva = 0;
          n231CActPorAva = false;
-         AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+         AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
          // The requester defaults to the user code held in the web session under
          // "SES_CODIGO_USUARIO". If the session has no such key, the field gets whatever the
          // session returns for a missing key.
@@ -343,13 +343,13 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A6ActSupUseCod", A6ActSupUseCod);
          A649TipoAct = 0;
          n649TipoAct = false;
-         AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( (decimal)(A649TipoAct), 4, 0));
+         AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( A649TipoAct, 4, 0));
          A360Global = 0;
          n360Global = false;
-         AssignAttri("", false, "A360Global", StringUtil.LTrimStr( (decimal)(A360Global), 4, 0));
+         AssignAttri("", false, "A360Global", StringUtil.LTrimStr( A360Global, 4, 0));
          A232CActPrio = 3;
          n232CActPrio = false;
-         AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+         AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
          // The Z values are the snapshot that goes back to the page as hidden fields. They are
          // reset here so nothing from a previously loaded record is carried into the next round
          // trip.
@@ -398,16 +398,16 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A217CActEst", A217CActEst);
          A231CActPorAva = i231CActPorAva;
          n231CActPorAva = false;
-         AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+         AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
          A649TipoAct = i649TipoAct;
          n649TipoAct = false;
-         AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( (decimal)(A649TipoAct), 4, 0));
+         AssignAttri("", false, "A649TipoAct", StringUtil.LTrimStr( A649TipoAct, 4, 0));
          A360Global = i360Global;
          n360Global = false;
-         AssignAttri("", false, "A360Global", StringUtil.LTrimStr( (decimal)(A360Global), 4, 0));
+         AssignAttri("", false, "A360Global", StringUtil.LTrimStr( A360Global, 4, 0));
          A232CActPrio = i232CActPrio;
          n232CActPrio = false;
-         AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+         AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
          A221CActFchIni = i221CActFchIni;
          n221CActFchIni = false;
          AssignAttri("", false, "A221CActFchIni", context.localUtil.Format(A221CActFchIni, "99/99/9999"));
@@ -443,7 +443,7 @@ namespace GeneXus.Programs {
          GxWebStd.gx_label_ctrl( context, "", "Fecha de Reprogramación", edtCActFchRepr_Internalname, 0);
          GxWebStd.gx_single_line_edit( context, edtCActFchRepr_Internalname, context.localUtil.Format(A224CActFchRepr, "99/99/9999"), 10, 1, edtCActFchRepr_Enabled, "text");
          GxWebStd.gx_label_ctrl( context, "", "Porcentaje de Avance", edtCActPorAva_Internalname, 0);
-         GxWebStd.gx_single_line_edit( context, edtCActPorAva_Internalname, StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0), 3, 1, edtCActPorAva_Enabled, "text");
+         GxWebStd.gx_single_line_edit( context, edtCActPorAva_Internalname, StringUtil.LTrimStr( A231CActPorAva, 3, 0), 3, 1, edtCActPorAva_Enabled, "text");
          GxWebStd.gx_label_ctrl( context, "", "Trabajo", dynTrabCod_Internalname, 0);
          /* ComboBox */
          GxWebStd.gx_combobox_ctrl1( context, dynTrabCod, dynTrabCod_Internalname, StringUtil.RTrim( A4TrabCod), dynTrabCod.Enabled);
@@ -452,9 +452,9 @@ namespace GeneXus.Programs {
          GxWebStd.gx_label_ctrl( context, "", "Cliente", edtTareClie_Internalname, 0);
          GxWebStd.gx_single_line_edit( context, edtTareClie_Internalname, A638TareClie, 100, 1, edtTareClie_Enabled, "text");
          GxWebStd.gx_label_ctrl( context, "", "Prioridad", cmbCActPrio_Internalname, 0);
-         GxWebStd.gx_combobox_ctrl1( context, cmbCActPrio, cmbCActPrio_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A232CActPrio), 1, 0)), cmbCActPrio.Enabled);
+         GxWebStd.gx_combobox_ctrl1( context, cmbCActPrio, cmbCActPrio_Internalname, StringUtil.Trim( StringUtil.Str( A232CActPrio, 1, 0)), cmbCActPrio.Enabled);
          GxWebStd.gx_label_ctrl( context, "", "Estado", cmbCactEstado_Internalname, 0);
-         GxWebStd.gx_combobox_ctrl1( context, cmbCactEstado, cmbCactEstado_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0)), cmbCactEstado.Enabled);
+         GxWebStd.gx_combobox_ctrl1( context, cmbCactEstado, cmbCactEstado_Internalname, StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0)), cmbCactEstado.Enabled);
          GxWebStd.gx_label_ctrl( context, "", "Comentario", edtCActComExt_Internalname, 0);
          GxWebStd.gx_html_textarea( context, edtCActComExt_Internalname, A216CActComExt, 3, edtCActComExt_Enabled);
          GxWebStd.gx_div_end( context);
@@ -510,7 +510,7 @@ namespace GeneXus.Programs {
          while ( idxLst <= Form.Jscriptsrc.Count )
          {
             context.AddJavascriptSource(StringUtil.RTrim( ((String)Form.Jscriptsrc.Item(idxLst))), "?20208610342885", true, true);
-            idxLst = (int)(idxLst+1);
+            idxLst = idxLst+1;
          }
          if ( ! toggleHtmlOutput && context.isSpaRequest( ) )
          {
@@ -568,7 +568,7 @@ namespace GeneXus.Programs {
          Form.Headerrawhtml = "";
          Form.Background = "";
          Form.Textcolor = 0;
-         Form.Backcolor = (int)(0xFFFFFF);
+         Form.Backcolor = 0xFFFFFF;
          Form.Caption = "Tarea";
          lblTexthtml3_Caption = "TextHTML3";
          bttBtn_enter_Enabled = 1;
@@ -597,7 +597,7 @@ namespace GeneXus.Programs {
          edtCActDes_Enabled = 1;
          // History management for the tab control is turned off, although its scripts are still
          // included.
-         Tab2_Historymanagement = Convert.ToBoolean( 0);
+         Tab2_Historymanagement = false;
          Tab2_Class = "Tab";
          Tab2_Pagecount = 2;
          edtCActCod_Jsonclick = "";
@@ -634,7 +634,7 @@ namespace GeneXus.Programs {
          while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
          {
             AddString( gxwrpcisep+"{"+"\"c\""+":"+"\""+GXUtil.EncodeJSConstant( (String)(gxdynajaxctrlcodr.Item(gxdynajaxindex)))+"\""+","+"\"d\""+":"+"\""+GXUtil.EncodeJSConstant( (String)(gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\""+"}") ;
-            gxdynajaxindex = (int)(gxdynajaxindex+1);
+            gxdynajaxindex = gxdynajaxindex+1;
             // After the first entry the separator becomes a comma. The first entry uses whatever
             // gxwrpcisep held before the loop.
             gxwrpcisep = ",";

@@ -29,10 +29,8 @@ namespace GeneXus.Programs
 			/* Using coded DataBlock */
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
-				string gxdynajaxvalue;
-				gxdynajaxvalue = ((string)(gxdynajaxctrlcodr.Item(gxdynajaxindex)));
-				dynTrabCod.addItem(gxdynajaxvalue, (string)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				dynTrabCod.addItem((string)(gxdynajaxctrlcodr.Item(gxdynajaxindex)), (string)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -73,7 +71,7 @@ namespace GeneXus.Programs
 				// goes between items. It is never reset here, so its value carries over from
 				// earlier calls.
 				AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( (string)(gxdynajaxctrlcodr.Item(gxdynajaxindex))) + "\",\"d\":\"" + GXUtil.EncodeJSConstant( (string)(gxdynajaxctrldescr.Item(gxdynajaxindex))) + "\"}");
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 				gxwrpcisep = ",";
 			}
 			AddString( "]");
@@ -98,10 +96,8 @@ namespace GeneXus.Programs
 			/* Using coded DataBlock */
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
-				string gxdynajaxvalue;
-				gxdynajaxvalue = ((string)(gxdynajaxctrlcodr.Item(gxdynajaxindex)));
-				dynTTraCod.addItem(gxdynajaxvalue, (string)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				dynTTraCod.addItem((string)(gxdynajaxctrlcodr.Item(gxdynajaxindex)), (string)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -149,11 +145,11 @@ namespace GeneXus.Programs
 			new pract_retornar_nro_actividades(context ).execute(  A1CActCod, out  GXt_int3) ;
 			AssignAttri("", false, "A1CActCod", A1CActCod);
 			A226CActNroAct = GXt_int3;
-			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( (decimal)(A226CActNroAct), 8, 0));
+			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrimStr( A226CActNroAct, 8, 0));
 			GxWebStd.set_html_headers( context, 0, "", "");
 			/* Execute optimized SDT handling code block */
 			AddString( "[[");
-			AddString( "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A226CActNroAct), 8, 0, ".", ""))) + "\"");
+			AddString( "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A226CActNroAct, 8, 0, ".", ""))) + "\"");
 			AddString( "]");
 			AddString( "," );
 			AddString( "101") ;
@@ -228,8 +224,8 @@ namespace GeneXus.Programs
 				new pract_getcodigo_actividad(context ).execute( ref  A3TTraCod, ref  A4TrabCod, out  GXt_char1) ;
 				AssignAttri("", false, "A3TTraCod", A3TTraCod);
 				AssignAttri("", false, "A4TrabCod", A4TrabCod);
-				n3TTraCod = (String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod)) ? true : false);
-				n4TrabCod = (String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod)) ? true : false);
+				n3TTraCod = String.IsNullOrEmpty(StringUtil.RTrim( A3TTraCod));
+				n4TrabCod = String.IsNullOrEmpty(StringUtil.RTrim( A4TrabCod));
 				A1CActCod = GXt_char1;
 				AssignAttri("", false, "A1CActCod", A1CActCod);
 			}
@@ -286,14 +282,14 @@ namespace GeneXus.Programs
 				{
 					A232CActPrio = 3;
 					n232CActPrio = false;
-					AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+					AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
 				}
 			}
 			cmbCactEstado.Name = "CACTESTADO";
 			cmbCactEstado.WebTags = "";
 			// Status 0 is the "[--SELECCIONAR--]" placeholder. An unset status defaults to 1
 			// (Pendiente).
-			cmbCactEstado.addItem(StringUtil.Trim( StringUtil.Str( (decimal)(0), 1, 0)), "[--SELECCIONAR--]", 0);
+			cmbCactEstado.addItem(StringUtil.Trim( StringUtil.Str( 0, 1, 0)), "[--SELECCIONAR--]", 0);
 			cmbCactEstado.addItem("1", "Pendiente", 0);
 			cmbCactEstado.addItem("2", "En Desarrollo", 0);
 			cmbCactEstado.addItem("3", "Terminado", 0);
@@ -303,7 +299,7 @@ namespace GeneXus.Programs
 				{
 					A218CactEstado = 1;
 					n218CactEstado = false;
-					AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+					AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
 				}
 			}
 		}
@@ -389,10 +385,10 @@ namespace GeneXus.Programs
 			new pract_retornar_fch_actividades(context ).execute(  A1CActCod,  "F", out  GXt_date4) ;
 			A220CActFchFinAct = GXt_date4;
 			dynload_actions( ) ;
-			AssignAttri("", false, "A227CActNroResp", StringUtil.LTrim( StringUtil.NToC( (decimal)(A227CActNroResp), 4, 0, ".", "")));
-			AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrim( StringUtil.NToC( (decimal)(A229CActPAvaEst), 3, 0, ".", "")));
+			AssignAttri("", false, "A227CActNroResp", StringUtil.LTrim( StringUtil.NToC( A227CActNroResp, 4, 0, ".", "")));
+			AssignAttri("", false, "A229CActPAvaEst", StringUtil.LTrim( StringUtil.NToC( A229CActPAvaEst, 3, 0, ".", "")));
 			AssignAttri("", false, "A233CActResponsables", A233CActResponsables);
-			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrim( StringUtil.NToC( (decimal)(A226CActNroAct), 8, 0, ".", "")));
+			AssignAttri("", false, "A226CActNroAct", StringUtil.LTrim( StringUtil.NToC( A226CActNroAct, 8, 0, ".", "")));
 			AssignAttri("", false, "A222CActFchIniAct", context.localUtil.Format(A222CActFchIniAct, "99/99/9999"));
 			AssignAttri("", false, "A220CActFchFinAct", context.localUtil.Format(A220CActFchFinAct, "99/99/9999"));
 		}
@@ -448,14 +444,14 @@ namespace GeneXus.Programs
 			n218CactEstado = false;
 			A218CactEstado = (short)(NumberUtil.Val( cmbCactEstado.CurrentValue, "."));
 			n218CactEstado = false;
-			cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+			cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 			// A new record with no status chosen and Gx_BScreen at 0 defaults to 1 (Pendiente),
 			// and progress is ignored for it. In every other case the status follows progress.
 			if ( (IsIns( )) && ( A218CactEstado == 0 ) && ( Gx_BScreen == 0 ) )
 			{
 				A218CactEstado = 1;
 				n218CactEstado = false;
-				cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+				cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 			}
 			else
 			{
@@ -466,19 +462,19 @@ namespace GeneXus.Programs
 				{
 					A218CactEstado = 3;
 					n218CactEstado = false;
-					cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+					cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 				}
 				else if ( ( 0 < A231CActPorAva ) && ( A231CActPorAva < 100 ) )
 				{
 					A218CactEstado = 2;
 					n218CactEstado = false;
-					cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+					cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 				}
 				else if ( A231CActPorAva == 0 )
 				{
 					A218CactEstado = 1;
 					n218CactEstado = false;
-					cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+					cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 				}
 			}
 			// This range check runs after the status is derived, so a value such as 150 still sets
@@ -494,16 +490,16 @@ namespace GeneXus.Programs
 			{
 				// The status is passed through getValidValue so that the stored value is one the
 				// combo actually offers.
-				A218CactEstado = (short)(NumberUtil.Val( cmbCactEstado.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0))), "."));
+				A218CactEstado = (short)(NumberUtil.Val( cmbCactEstado.getValidValue(StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0))), "."));
 				n218CactEstado = false;
-				cmbCactEstado.CurrentValue = StringUtil.Str( (decimal)(A218CactEstado), 1, 0);
+				cmbCactEstado.CurrentValue = StringUtil.Str( A218CactEstado, 1, 0);
 			}
 			if ( this.context.isAjaxRequest( ) )
 			{
-				cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+				cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0));
 			}
-			AssignAttri("", false, "A218CactEstado", StringUtil.LTrim( StringUtil.NToC( (decimal)(A218CactEstado), 1, 0, ".", "")));
-			cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+			AssignAttri("", false, "A218CactEstado", StringUtil.LTrim( StringUtil.NToC( A218CactEstado, 1, 0, ".", "")));
+			cmbCactEstado.CurrentValue = StringUtil.Trim( StringUtil.Str( A218CactEstado, 1, 0));
 			AssignProp("", false, cmbCactEstado_Internalname, "Values", cmbCactEstado.ToJavascriptSource(), true);
 		}
 
@@ -606,7 +602,7 @@ namespace GeneXus.Programs
 			}
 			dynload_actions( ) ;
 			AssignAttri("", false, "A658TTraDes", A658TTraDes);
-			AssignAttri("", false, "A653TrabNum", StringUtil.LTrim( StringUtil.NToC( (decimal)(A653TrabNum), 9, 0, ".", "")));
+			AssignAttri("", false, "A653TrabNum", StringUtil.LTrim( StringUtil.NToC( A653TrabNum, 9, 0, ".", "")));
 		}
 
 		public override bool SupportAjaxEvent( )

@@ -42,7 +42,7 @@ namespace GeneXus.Programs {
          if ( (pr_default.getStatus(17) == 101) )
          {
             AddString( "," );
-            AddString( "101"+"") ;
+            AddString( "101") ;
          }
          AddString( "]" );
          pr_default.close(17);
@@ -76,7 +76,7 @@ namespace GeneXus.Programs {
          if ( (pr_default.getStatus(18) == 101) )
          {
             AddString( "," );
-            AddString( "101"+"") ;
+            AddString( "101") ;
          }
          AddString( "]" );
          pr_default.close(18);
@@ -114,7 +114,7 @@ namespace GeneXus.Programs {
             A1CActCod = T00083_A1CActCod[0];
             AssignAttri("", false, "A1CActCod", A1CActCod);
             A218CactEstado = T00083_A218CactEstado[0];
-            AssignAttri("", false, "A218CactEstado", StringUtil.Str( (decimal)(A218CactEstado), 1, 0));
+            AssignAttri("", false, "A218CactEstado", StringUtil.Str( A218CactEstado, 1, 0));
             n218CactEstado = T00083_n218CactEstado[0];
             A638TareClie = T00083_A638TareClie[0];
             AssignAttri("", false, "A638TareClie", A638TareClie);
@@ -131,14 +131,14 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A219CActFchFin", context.localUtil.Format(A219CActFchFin, "99/99/9999"));
             n219CActFchFin = T00083_n219CActFchFin[0];
             A231CActPorAva = T00083_A231CActPorAva[0];
-            AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( (decimal)(A231CActPorAva), 3, 0));
+            AssignAttri("", false, "A231CActPorAva", StringUtil.LTrimStr( A231CActPorAva, 3, 0));
             n231CActPorAva = T00083_n231CActPorAva[0];
             A649TipoAct = T00083_A649TipoAct[0];
             n649TipoAct = T00083_n649TipoAct[0];
             A360Global = T00083_A360Global[0];
             n360Global = T00083_n360Global[0];
             A232CActPrio = T00083_A232CActPrio[0];
-            AssignAttri("", false, "A232CActPrio", StringUtil.Str( (decimal)(A232CActPrio), 1, 0));
+            AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
             n232CActPrio = T00083_n232CActPrio[0];
             A216CActComExt = T00083_A216CActComExt[0];
             AssignAttri("", false, "A216CActComExt", A216CActComExt);

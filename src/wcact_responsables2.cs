@@ -19,8 +19,8 @@ namespace GeneXus.Programs {
 
       public override void componentprepare( Object[] obj )
       {
-         sPrefix = (string)((string)obj[0]);
-         Gx_mode = (string)((string)obj[2]);
+         sPrefix = (string)obj[0];
+         Gx_mode = (string)obj[2];
       }
 
       public override void componentstart( )
@@ -56,7 +56,7 @@ namespace GeneXus.Programs {
             context.WriteHtmlText( "<tr><td>") ;
             context.SendWebValue( AV10SDT_RESPONSABLE_ITEM.gxTpr_Resusenomcom) ;
             context.WriteHtmlTextNl( "</td></tr>") ;
-            AV14GXV1 = (int)(AV14GXV1+1);
+            AV14GXV1 = AV14GXV1+1;
          }
          context.WriteHtmlTextNl( "</table>") ;
          if ( ( StringUtil.StrCmp(Gx_mode, "DSP") != 0 ) && ( StringUtil.StrCmp(Gx_mode, "DLT") != 0 ) )
@@ -102,7 +102,7 @@ namespace GeneXus.Programs {
          {
             AV10SDT_RESPONSABLE_ITEM = ((SdtSDT_RESPONSABLE)AV12Lista.Item(AV14GXV1));
             cmbavLista.addItem(AV10SDT_RESPONSABLE_ITEM.gxTpr_Resusecod, AV10SDT_RESPONSABLE_ITEM.gxTpr_Resusenomcom, 0);
-            AV14GXV1 = (int)(AV14GXV1+1);
+            AV14GXV1 = AV14GXV1+1;
          }
       }
 
@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
                AV13Destino.Sort("ResUseCod");
                if (true) break;
             }
-            AV14GXV1 = (int)(AV14GXV1+1);
+            AV14GXV1 = AV14GXV1+1;
          }
          AV11WEBSESSION.Set("SES_SDTACT_RESPONSABLE", AV8SDT_RESPONSABLE.ToXml(false, true, "SDT_RESPONSABLECollection", "Intranetu8"));
          AV11WEBSESSION.Set("SES_SDTLIS_COLABORADOR", AV9SDT_COLABORADOR.ToXml(false, true, "SDT_RESPONSABLECollection", "Intranetu8"));

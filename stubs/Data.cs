@@ -223,7 +223,7 @@ namespace GeneXus.Data.NTier
 
       public void SetParameterDatetime( int index, DateTime value )
       {
-         object text = value == DateTime.MinValue ? (object)DBNull.Value : value.ToString(value.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+         object text = value == DateTime.MinValue ? DBNull.Value : value.ToString(value.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
          command.Parameters.AddWithValue(names[index - 1], text);
       }
 
