@@ -333,7 +333,7 @@ namespace GeneXus.Programs {
                   {
                      GXUtil.WriteLog("tarea:[ SecurityCheckFailed value for]"+forbiddenHiddens.ToJSonString());
                      GxWebError = 1;
-                     context.HttpContext.Response.StatusCode = 403;
+                     context.HttpContext.Response.StatusCode = Microsoft.AspNetCore.Http.StatusCodes.Status403Forbidden;
                      context.WriteHtmlText( "<title>403 Forbidden</title>") ;
                      context.WriteHtmlText( "<h1>403 Forbidden</h1>") ;
                      context.WriteHtmlText( "<p /><hr />") ;

@@ -274,7 +274,7 @@ namespace GeneXus.Data.NTier
                command.ExecuteNonQuery();
                status[cursor] = 0;
             }
-            catch ( SqliteException e ) when ( e.SqliteErrorCode == 19 )
+            catch ( SqliteException e ) when ( e.SqliteErrorCode == SQLitePCL.raw.SQLITE_CONSTRAINT )
             {
                status[cursor] = 1;
             }

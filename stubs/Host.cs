@@ -36,7 +36,7 @@ namespace GeneXus.Http.Server
          Type type = ClassLoader.FindType("GeneXus.Programs", (string)httpContext.Request.RouteValues["name"]);
          if ( type == null || !typeof(GXHttpHandler).IsAssignableFrom(type) )
          {
-            httpContext.Response.StatusCode = 404;
+            httpContext.Response.StatusCode = StatusCodes.Status404NotFound;
             return;
          }
          await httpContext.Session.LoadAsync();
@@ -53,7 +53,7 @@ namespace GeneXus.Http.Server
          }
          await httpContext.Session.CommitAsync();
          string location = context.State.RedirectUrl ?? context.wjLoc;
-         if ( !String.IsNullOrEmpty(location) && httpContext.Response.StatusCode == 200 )
+         if ( !String.IsNullOrEmpty(location) && httpContext.Response.StatusCode == StatusCodes.Status200OK )
          {
             httpContext.Response.Redirect(location);
             return;
