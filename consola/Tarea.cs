@@ -149,8 +149,8 @@ class Tarea{
 
     private static void consultar(Customer[] transaccion, int ID) { 
         int no_encontrado = 1; 
-        // Every slot up to limite is checked, including ones never filled. Unused slots keep the
-        // default ID of 0, which no transaction has, so 0 matches none of them.
+        // Every slot up to limite is checked, including ones never filled. Unused and deleted
+        // slots have ID 0, which no transaction has; the ID != 0 test keeps 0 from matching them.
         for(int i = 0; i < limite; i++) { 
             // The scan does not stop at the first match. Every slot with an equal ID is printed.
             if(ID == transaccion[i].ID && ID != 0) { 
@@ -189,7 +189,7 @@ class Tarea{
 	            System.Console.WriteLine("Precio: "+transaccion[i].Precio);
 	            System.Console.WriteLine("Comision: "+transaccion[i].Comision); 
 	            System.Console.WriteLine("Notas: "+transaccion[i].Notas); 
-            	// A matched slot gets ID 0, empty strings and zero amounts, as a never-used slot.
+            	// A matched slot gets ID 0, empty strings and zero amounts, so no search finds it.
             	transaccion[i].ID = 0; 
                 transaccion[i].Empresa = string.Empty; 
                 transaccion[i].Simbolo = string.Empty; 

@@ -87,10 +87,6 @@ namespace GeneXus.Programs {
 		private int bttBtn_cancel_Visible ;
 		private int bttBtn_enter_Visible ;
 		private int bttBtn_enter_Enabled ;
-		/// <summary>
-		/// The activity number is an int, while the responsible count (A227CActNroResp) is a short.
-		/// Values moved between them need a range check going from int to short.
-		/// </summary>
 		private int A226CActNroAct ;
 		private int A653TrabNum ;
 		private int Tab2_Activepage ;
@@ -333,8 +329,8 @@ namespace GeneXus.Programs {
 		private string[] T000812_A177ActSupUseNom ;
 		private bool[] T000812_n177ActSupUseNom ;
 		/// <summary>
-		/// Group T000816 lists the activity columns together with the client name, worker and
-		/// work-type descriptions, worker number, requester and supervisor name parts, and the
+		/// Group T000816 lists the activity columns together with the client name, work and
+		/// work-type descriptions, work number, requester and supervisor name parts, and the
 		/// responsible count. This is a wider column set than T00082 or T00083.
 		/// </summary>
 		private string[] T000816_A1CActCod ;
@@ -502,9 +498,6 @@ namespace GeneXus.Programs {
 		private bool[] T000844_n179ActSupUseApeMat ;
 		private string[] T000844_A177ActSupUseNom ;
 		private bool[] T000844_n177ActSupUseNom ;
-		/// <summary>
-		/// This is the only place the suffix 33ActNro appears, and it is typed int.
-		/// </summary>
 		private int[] T000845_A33ActNro ;
 		private string[] T000846_A1CActCod ;
 		/// <summary>
@@ -514,7 +507,7 @@ namespace GeneXus.Programs {
 		private string[] T000846_A7ResUseCod ;
 		private bool[] T000846_n7ResUseCod ;
 		/// <summary>
-		/// T000848 and T000849 carry the worker code together with its n flag. T000849 also pairs
+		/// T000848 and T000849 carry the work code together with its n flag. T000849 also pairs
 		/// the work-type code with its own flag and description.
 		/// </summary>
 		private string[] T000847_A1CActCod ;

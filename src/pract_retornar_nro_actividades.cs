@@ -80,8 +80,6 @@ namespace GeneXus.Programs
 
       void executePrivate( )
       {
-         // The count is reset here as well as in execute, because executeSubmit reaches this
-         // method without going through execute.
          AV9CActNroAct = 0 ;
          /* Optimized group. */
          /* Using cursor P000C2 */

@@ -18,7 +18,7 @@ namespace GeneXus.Programs {
       public override void InitializeDynEvents( )
       {
          // Every event lists dynTrabCod, A4TrabCod, AV10TrabCod, dynTTraCod and A3TTraCod both in
-         // and out, so the worker and task type dropdowns are resent and refreshed after any round
+         // and out, so the work and work-type dropdowns are resent and refreshed after any round
          // trip; dropping them from one event leaves those combos stale after it.
          setEventMetadata("ENTER","{handler:'UserMainFullajax',iparms:[{postForm:true},{av:'AV7CActCod',fld:'vCACTCOD',pic:'',hsh:true},{av:'Gx_mode',fld:'vMODE',pic:'@!',hsh:true},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
          setEventMetadata("ENTER",",oparms:[{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
@@ -38,9 +38,9 @@ namespace GeneXus.Programs {
          setEventMetadata("VALID_CACTFCHINI",",oparms:[{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
          setEventMetadata("VALID_CACTFCHFIN","{handler:'Valid_Cactfchfin',iparms:[{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
          setEventMetadata("VALID_CACTFCHFIN",",oparms:[{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
-         // The rescheduled date is validated against the end date and the deadline, and only the
-         // deadline (A223CActFchLim) comes back, so this event can rewrite the deadline but not
-         // the end date.
+         // The rescheduled date is range-checked and, with the end date, sets the deadline
+         // (A223CActFchLim), the only value that comes back, so this event can rewrite the
+         // deadline but not the end date.
          setEventMetadata("VALID_CACTFCHREPR","{handler:'Valid_Cactfchrepr',iparms:[{av:'A224CActFchRepr',fld:'CACTFCHREPR',pic:''},{av:'A219CActFchFin',fld:'CACTFCHFIN',pic:''},{av:'A223CActFchLim',fld:'CACTFCHLIM',pic:''},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
          setEventMetadata("VALID_CACTFCHREPR",",oparms:[{av:'A223CActFchLim',fld:'CACTFCHLIM',pic:''},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
          // Gx_BScreen is sent with the progress percentage; the status combo and its value are the
@@ -49,8 +49,8 @@ namespace GeneXus.Programs {
          setEventMetadata("VALID_CACTPORAVA",",oparms:[{av:'cmbCactEstado'},{av:'A218CactEstado',fld:'CACTESTADO',pic:'9'},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
          setEventMetadata("VALID_TRABCOD","{handler:'Valid_Trabcod',iparms:[{av:'A651TrabDes',fld:'TRABDES',pic:'@!'},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
          setEventMetadata("VALID_TRABCOD",",oparms:[{av:'A651TrabDes',fld:'TRABDES',pic:'@!'},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
-         // The worker number (A653TrabNum) is sent and returned alongside the task type
-         // description when the task type is validated.
+         // The work number (A653TrabNum) is sent and returned alongside the work-type
+         // description when the work type is validated.
          setEventMetadata("VALID_TTRACOD","{handler:'Valid_Ttracod',iparms:[{av:'A658TTraDes',fld:'TTRADES',pic:''},{av:'A653TrabNum',fld:'TRABNUM',pic:'ZZZZZZZZ9'},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
          setEventMetadata("VALID_TTRACOD",",oparms:[{av:'A658TTraDes',fld:'TTRADES',pic:''},{av:'A653TrabNum',fld:'TRABNUM',pic:'ZZZZZZZZ9'},{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]}");
          setEventMetadata("VALID_TARECLIE","{handler:'Valid_Tareclie',iparms:[{av:'dynTrabCod'},{av:'A4TrabCod',fld:'TRABCOD',pic:''},{av:'AV10TrabCod',fld:'vTRABCOD',pic:''},{av:'dynTTraCod'},{av:'A3TTraCod',fld:'TTRACOD',pic:''}]");
@@ -75,9 +75,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Closes every cursor this page may have opened, by its number in pr_default; a cursor added
-      /// to the page needs a matching close here or it stays open after the request. The order is
-      /// not sequential and no step here depends on another.
+      /// Closes the cursors that may still be open at cleanup, by their number in pr_default. The
+      /// order is not sequential and no step here depends on another.
       /// </summary>
       protected void CloseOpenCursors( )
       {

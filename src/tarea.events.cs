@@ -39,7 +39,7 @@ namespace GeneXus.Programs
 			AssignProp("", false, edtCActCod_Internalname, "Visible", StringUtil.LTrimStr( edtCActCod_Visible, 5, 0), true);
 			AV12SDT_RESPONSABLE.FromXml(AV8WEBSESSION.Get("SES_SDTACT_RESPONSABLE"), null, "SDT_RESPONSABLECollection", "Intranetu8");
 			AV13SDT_COLABORADOR.FromXml(AV8WEBSESSION.Get("SES_SDTLIS_COLABORADOR"), null, "SDT_RESPONSABLECollection", "Intranetu8");
-			// Collaborators are loaded and the entry audit is written only on the first GET.
+			// Collaborators are loaded and the entry audit is written only on a GET.
 			// Postbacks reuse the lists kept in the session and are not audited again.
 			if ( StringUtil.StrCmp(AV11HTTPREQUEST.Method, "GET") == 0 )
 			{
@@ -47,8 +47,7 @@ namespace GeneXus.Programs
 				new pract_cargar_lista_colabor(context ).execute(  AV7CActCod, out  GXt_objcol_SdtSDT_RESPONSABLE2) ;
 				AssignAttri("", false, "AV7CActCod", AV7CActCod);
 				// The hash token signs the task code in a hidden field, so a tampered code on
-				// postback can be detected. It has to be regenerated after any call that may
-				// assign the code.
+				// postback can be detected.
 				GxWebStd.gx_hidden_field( context, "gxhash_vCACTCOD", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( AV7CActCod, "")), context));
 				AV13SDT_COLABORADOR = GXt_objcol_SdtSDT_RESPONSABLE2;
 				AV8WEBSESSION.Set("SES_SDTLIS_COLABORADOR", AV13SDT_COLABORADOR.ToXml(false, true, "SDT_RESPONSABLECollection", "Intranetu8"));
@@ -127,7 +126,7 @@ namespace GeneXus.Programs
 
 		/// <summary>
 		/// GX_JID 44 or 0 stores the old values used for concurrency checks. They come from the
-		/// locked row (cursor T00083) when not inserting, and from the current values on insert.
+		/// row read by getByPrimaryKey (cursor T00083) when not inserting, and from the current values on insert.
 		/// GX_JID -44 copies the full loaded row, including descriptions, right after Load088 reads
 		/// it.
 		/// </summary>
@@ -295,8 +294,7 @@ namespace GeneXus.Programs
 				AssignAttri("", false, "A232CActPrio", StringUtil.Str( A232CActPrio, 1, 0));
 			}
 			// Start and end dates both default to today's date, taken from Gx_date in
-			// standaloneNotModal. That method must run before this one, or the dates would be
-			// DateTime.MinValue.
+			// standaloneNotModal.
 			if ( IsIns( )  && (DateTime.MinValue==A221CActFchIni) && ( Gx_BScreen == 0 ) )
 			{
 				A221CActFchIni = Gx_date;
@@ -412,7 +410,7 @@ namespace GeneXus.Programs
 				// stay aligned in format.
 				A176ActSupFullName = StringUtil.Trim( A177ActSupUseNom) + "  " + StringUtil.Trim( A178ActSupUseApePat) + " " + StringUtil.Trim( A179ActSupUseApeMat);
 				AssignAttri("", false, "A176ActSupFullName", A176ActSupFullName);
-				// The programmed range reads "Desde dd/mm/yy hasta dd/mm/yy" and is built from the
+				// The programmed range reads "Desde dd/mm/yyyy hasta dd/mm/yyyy" and is built from the
 				// start and end dates in that order.
 				A225CActFechaProg = "Desde " + StringUtil.Trim( context.localUtil.DToC( A221CActFchIni, 2, "/")) + " hasta " + StringUtil.Trim( context.localUtil.DToC( A219CActFchFin, 2, "/"));
 				AssignAttri("", false, "A225CActFechaProg", A225CActFechaProg);

@@ -392,7 +392,7 @@ namespace GeneXus.Programs {
 			WebComp_Component1 = new GeneXus.Http.GXNullWebComponent();
 			AV20Pgmname = "Tarea";
 			AV19Pgmdesc = "Tarea";
-			// Priority defaults to 3, described above as medium, and the matching null flag is
+			// Priority defaults to 3 (Alta), and the matching null flag is
 			// cleared each time so the default is stored as a real value rather than as null.
 			Z232CActPrio = 3;
 			n232CActPrio = false;
@@ -457,9 +457,8 @@ namespace GeneXus.Programs {
 			Z6ActSupUseCod = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");
 			i6ActSupUseCod = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");
 			A6ActSupUseCod = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");
-			// Each defaulted field is written three times: Z holds the value as last read, A the
-			// value being edited, and i the initial value used when a new record is started, so
-			// all three must change together or a fresh task will show as already modified.
+			// The requester code is written three times: Z holds the value as last read, A the
+			// value being edited, and i the initial value used when a new record is started.
 			Z5ActReqUseCod = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");
 			n5ActReqUseCod = false;
 			i5ActReqUseCod = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");

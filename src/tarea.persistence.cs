@@ -166,8 +166,8 @@ namespace GeneXus.Programs {
             Gx_mode = "DSP";
             AssignAttri("", false, "Gx_mode", Gx_mode);
             Load088( ) ;
-            // A failure while loading related data, such as a missing requester, makes the record
-            // count as not found and clears the non-key fields.
+            // An error still pending after the load makes the record count as not found and
+            // clears the non-key fields.
             if ( AnyError == 1 )
             {
                RcdFound8 = 0;
@@ -203,8 +203,8 @@ namespace GeneXus.Programs {
          pr_default.execute(20, new Object[] {A1CActCod});
          if ( (pr_default.getStatus(20) != 101) )
          {
-            // The cursor may return rows at or before the current key; rows are skipped until one
-            // sorts strictly after it, so an equal key is never returned as "next".
+            // The cursor returns the first key after the current one; the loop and the check
+            // below only guard against a row at or before it.
             while ( (pr_default.getStatus(20) != 101) && ( StringUtil.StrCmp(T000829_A1CActCod[0], A1CActCod) < 0 ) )
             {
                pr_default.readNext(20);
@@ -227,8 +227,7 @@ namespace GeneXus.Programs {
          pr_default.execute(21, new Object[] {A1CActCod});
          if ( (pr_default.getStatus(21) != 101) )
          {
-            // Mirror of move_next: rows are skipped until one sorts strictly before the current
-            // key.
+            // Mirror of move_next, for the key before the current one.
             while ( (pr_default.getStatus(21) != 101) && ( StringUtil.StrCmp(T000830_A1CActCod[0], A1CActCod) > 0 ) )
             {
                pr_default.readNext(21);
@@ -372,7 +371,7 @@ namespace GeneXus.Programs {
          // and delete.
          if ( ! IsIns( ) )
          {
-            /* Using cursor T000825 */
+            /* Using cursor T00082 */
             pr_default.execute(0, new Object[] {A1CActCod});
             // Status 103 means the row is held by another session; the operation stops here before
             // any field comparison, since the stored values cannot be read reliably.
@@ -402,8 +401,7 @@ namespace GeneXus.Programs {
                Gx_longc = true;
             }
             // Only when some field differs is each difference logged with old and current values
-            // before the change is refused; the logging does not affect the outcome, only the
-            // message that follows.
+            // before the change is refused.
             if ( Gx_longc || ( StringUtil.StrCmp(Z6ActSupUseCod, T00082_A6ActSupUseCod[0]) != 0 ) )
             {
                if ( Z218CactEstado != T00082_A218CactEstado[0] )

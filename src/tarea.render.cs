@@ -51,8 +51,7 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( Gx_mode));
          GxWebStd.gx_hidden_field( context, "gxhash_vMODE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
          GxWebStd.gx_hidden_field( context, "CACTRESPONSABLES", A233CActResponsables);
-         // The task number goes out with up to 8 digits and the job number with up to 9. These
-         // widths must match the client's parsing of these fields.
+         // The count of recorded activities goes out with up to 8 digits.
          GxWebStd.gx_hidden_field( context, "CACTNROACT", StringUtil.LTrim( StringUtil.NToC( A226CActNroAct, 8, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "CACTFCHINIACT", context.localUtil.DToC( A222CActFchIniAct, 0, "/"));
          GxWebStd.gx_hidden_field( context, "CACTFCHFINACT", context.localUtil.DToC( A220CActFchFinAct, 0, "/"));

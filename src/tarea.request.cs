@@ -41,8 +41,7 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(gxfirstwebparm, "dyncall") == 0 )
          {
             setAjaxCallMode();
-            // Validation runs only after the parameters are read, so a rejected request still has
-            // the fields assigned, but no handler runs and GxWebError blocks all page output.
+            // A rejected call runs no handler, and GxWebError blocks all page output.
             if ( ! IsValidAjaxCall( true) )
             {
                GxWebError = 1;
@@ -385,7 +384,7 @@ namespace GeneXus.Programs {
          context.wjLoc = "";
          context.nUserReturn = 0;
          context.wbHandled = 0;
-         // Focus starts on the task code field on every request.
+         // Focus starts on the task code field.
          GX_FocusControl = edtCActCod_Internalname;
          AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
          wbErr = false;
@@ -428,8 +427,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Programmatic entry. The task code and mode are set before webExecute, the same as if they
-      /// came from the URL.
+      /// Programmatic entry. The task code and mode are set before webExecute; on a page request
+      /// INITTRN reads both again from the URL.
       /// </summary>
       public void execute( string aP0_CActCod ,
                            string aP1_Gx_mode )
@@ -455,7 +454,6 @@ namespace GeneXus.Programs {
 
       public override void webExecute( )
       {
-         // Controls are built and initialised once per instance. Later calls reuse them.
          if ( initialized == 0 )
          {
             createObjects();
@@ -463,8 +461,7 @@ namespace GeneXus.Programs {
          }
          INITENV();
          INITTRN();
-         // The master page renders only for a page request with no error. Background requests have
-         // already written their own answer in INITTRN.
+         // The master page renders only for a page request with no error.
          if ( ( GxWebError == 0 ) && ! isAjaxCallMode( ) )
          {
             // The layout gets its own context, built on the same handle, data stores and HTTP
@@ -509,7 +506,7 @@ namespace GeneXus.Programs {
       {
          if ( dynTrabCod.ItemCount > 0 )
          {
-            // Clearing the null flag means a coerced worker code is always treated as set.
+            // Clearing the null flag means a coerced work code is always treated as set.
             A4TrabCod = dynTrabCod.getValidValue(A4TrabCod);
             n4TrabCod = false;
             AssignAttri("", false, "A4TrabCod", A4TrabCod);
@@ -577,8 +574,8 @@ namespace GeneXus.Programs {
          enableDisable( ) ;
          set_caption( ) ;
          DrawControls( ) ;
-         // Fixing the dropdowns comes after DrawControls so their corrected values and lists are
-         // what get sent to the client.
+         // Fixing the dropdowns comes after DrawControls; an ajax answer carries their corrected
+         // values and lists.
          fix_multi_value_controls( ) ;
       }
 

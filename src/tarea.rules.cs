@@ -60,8 +60,7 @@ namespace GeneXus.Programs
 			AV10TrabCod = A4TrabCod;
 			AssignAttri("", false, "AV10TrabCod", AV10TrabCod);
 			GXATTRACOD_html088( AV10TrabCod) ;
-			// Builds text such as "Desde 01/02/20 hasta 15/02/20" from the start and end dates.
-			// The 2 passed to DToC controls the date text.
+			// Builds text such as "Desde 01/02/2020 hasta 15/02/2020" from the start and end dates.
 			A225CActFechaProg = "Desde " + StringUtil.Trim( context.localUtil.DToC( A221CActFchIni, 2, "/")) + " hasta " + StringUtil.Trim( context.localUtil.DToC( A219CActFchFin, 2, "/"));
 			AssignAttri("", false, "A225CActFechaProg", A225CActFechaProg);
 			// Deadline rules. With no reschedule date (MinValue), the deadline is the end date. A
@@ -137,8 +136,7 @@ namespace GeneXus.Programs
 
 		/// <summary>
 		/// Validates every field and recomputes the derived ones. Each failure adds a message and
-		/// sets AnyError to 1 without stopping, so one pass reports all errors. nIsDirty_8 is set
-		/// to 1 whenever a derived value is rewritten.
+		/// sets AnyError to 1 without stopping, so one pass reports all errors.
 		/// </summary>
 		protected void CheckExtendedTable088( )
 		{

@@ -156,8 +156,8 @@ namespace GeneXus.Programs {
                n179ActSupUseApeMat = false;
                A176ActSupFullName = cgiGet( "ACTSUPFULLNAME");
                AV7CActCod = cgiGet( "vCACTCOD");
-               // This overrides the client read above with the hidden field value; n2FATCLICod is
-               // set again because an empty code means null.
+               // This replaces the value read from Z2FATCLICod above with the FATCLICOD hidden
+               // field; n2FATCLICod is set again because an empty code means null.
                A2FATCLICod = cgiGet( "FATCLICOD");
                n2FATCLICod = String.IsNullOrEmpty(StringUtil.RTrim( A2FATCLICod));
                AV10TrabCod = cgiGet( "vTRABCOD");

@@ -327,7 +327,7 @@ namespace GeneXus.Metadata
 
 namespace GeneXus.Encryption
 {
-   /// <summary>Keys for the session cookie and the form hashes; the server key lives as long as the process.</summary>
+   /// <summary>Keys for the session cookie and the form hashes; the server key is the TAREAS_SERVER_KEY setting, else a random key that lives as long as the process.</summary>
    public static class Crypto
    {
       private static readonly string serverKey = Environment.GetEnvironmentVariable("TAREAS_SERVER_KEY") ?? Convert.ToHexString(RandomNumberGenerator.GetBytes(16));

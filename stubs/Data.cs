@@ -24,7 +24,7 @@ namespace GeneXus.Data
       public void SetUpdated( string table ) { }
    }
 
-   /// <summary>The connection of a context (both data store names share the one SQLite file) and its open transaction; contexts made over the same request share it.</summary>
+   /// <summary>The connection of a context (both data store names share the one SQLite file) and its open transaction; contexts created with another context's data stores share it.</summary>
    public class GxDataStore : IGxDataStore
    {
       private static readonly object creating = new object();
@@ -239,7 +239,7 @@ namespace GeneXus.Data.NTier
       void close( int cursor );
    }
 
-   /// <summary>Runs the helper's cursors: 0 while a row is current, 101 past the last row, 1 when an insert meets an existing key.</summary>
+   /// <summary>Runs the helper's cursors: 0 while a row is current, 101 past the last row, 1 when a write breaks a constraint, such as an existing key.</summary>
    public class DataStoreProvider : IDataStoreProvider
    {
       private readonly IGxContext context;

@@ -90,7 +90,7 @@ namespace GeneXus.Utils
 
    public class GxContentInfo { }
 
-   /// <summary>Base of the SDT classes: named string members, kept in declaration order.</summary>
+   /// <summary>Base of the SDT classes: string members by name, in the order that MemberNames gives.</summary>
    public abstract class GxUserType
    {
       protected IGxContext context;

@@ -178,7 +178,7 @@ namespace GeneXus.Http
          eventMetadata[evt] = (eventMetadata.TryGetValue(evt, out previous) ? previous : "") + metadata;
       }
 
-      /// <summary>Calls the procedure named by the first parameter with the parameters that follow and answers its outputs.</summary>
+      /// <summary>Calls the procedure named by the first parameter with the parameters that follow and answers them, with the outputs filled in.</summary>
       protected void dyncall( string name )
       {
          Type type = ClassLoader.FindType("GeneXus.Programs", name);
