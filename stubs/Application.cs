@@ -10,7 +10,6 @@ using System.Threading;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
-using GeneXus.Utils;
 using Microsoft.AspNetCore.Http;
 
 namespace GeneXus.Application
@@ -302,7 +301,6 @@ namespace GeneXus.Procedure
 namespace GeneXus.Metadata
 {
    using System.Linq;
-   using System.Reflection;
 
    public static class ClassLoader
    {
@@ -357,7 +355,7 @@ namespace GeneXus.Encryption
             using ( Aes aes = Aes.Create() )
             {
                aes.Key = KeyBytes(key);
-               return Encoding.UTF8.GetString(aes.DecryptCbc(all.AsSpan(16).ToArray(), all.AsSpan(0, 16).ToArray()));
+               return Encoding.UTF8.GetString(aes.DecryptCbc(all.AsSpan(aes.IV.Length).ToArray(), all.AsSpan(0, aes.IV.Length).ToArray()));
             }
          }
          catch ( Exception )

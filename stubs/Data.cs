@@ -223,8 +223,8 @@ namespace GeneXus.Data.NTier
 
       public void SetParameterDatetime( int index, DateTime value )
       {
-         object text = value == DateTime.MinValue ? DBNull.Value : value.ToString(value.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-         command.Parameters.AddWithValue(names[index - 1], text);
+         object parameterValue = value == DateTime.MinValue ? DBNull.Value : value.ToString(value.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+         command.Parameters.AddWithValue(names[index - 1], parameterValue);
       }
 
       public void setNull( int index, SqlDbType type ) { command.Parameters.AddWithValue(names[index - 1], DBNull.Value); }

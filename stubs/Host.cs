@@ -5,7 +5,6 @@
 using System;
 using System.Threading.Tasks;
 using GeneXus.Application;
-using GeneXus.Http;
 using GeneXus.Metadata;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;

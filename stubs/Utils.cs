@@ -105,9 +105,9 @@ namespace GeneXus.Utils
    {
       private readonly List<T> items = new List<T>();
       private readonly IGxContext context;
-      private readonly string name;
+      private readonly string itemName;
 
-      public GXBaseCollection( IGxContext context, string name, string nameSpace ) { this.context = context; this.name = name; }
+      public GXBaseCollection( IGxContext context, string itemName, string nameSpace ) { this.context = context; this.itemName = itemName; }
 
       public int Count { get { return items.Count; } }
       public object Item( int index ) { return items[index - 1]; }
@@ -120,7 +120,7 @@ namespace GeneXus.Utils
       public string ToXml( bool includeHeader, bool includeState, string collectionName, string nameSpace )
       {
          XNamespace ns = nameSpace;
-         return new XElement(ns + collectionName, items.Select(i => new XElement(ns + name, i.MemberNames.Select(m => new XElement(ns + m, i.GetMember(m)))))).ToString(SaveOptions.DisableFormatting);
+         return new XElement(ns + collectionName, items.Select(i => new XElement(ns + itemName, i.MemberNames.Select(m => new XElement(ns + m, i.GetMember(m)))))).ToString(SaveOptions.DisableFormatting);
       }
 
       public void FromXml( string xml, object messages, string collectionName, string nameSpace )

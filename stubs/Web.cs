@@ -203,14 +203,14 @@ namespace GeneXus.Http
          string metadata;
          if ( !eventMetadata.TryGetValue(evt, out metadata) )
             return;
-         int outputs = metadata.IndexOf("oparms:");
-         foreach ( Match m in Regex.Matches(metadata.Substring(0, outputs), @"\{av:'(\w+)'(?:,fld:'(\w+)')?") )
+         int oparmsStart = metadata.IndexOf("oparms:");
+         foreach ( Match m in Regex.Matches(metadata.Substring(0, oparmsStart), @"\{av:'(\w+)'(?:,fld:'(\w+)')?") )
             SetMemberFromPost(m.Groups[1].Value, m.Groups[2].Value);
          MethodInfo handler = GetType().GetMethod(Regex.Match(metadata, @"handler:'(\w+)'").Groups[1].Value, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
          if ( handler != null && handler.GetParameters().Length == 0 )
             handler.Invoke(this, null);
          var values = new Dictionary<string, string>();
-         foreach ( Match m in Regex.Matches(metadata.Substring(outputs), @"\{av:'(\w+)'(?:,fld:'(\w+)')?") )
+         foreach ( Match m in Regex.Matches(metadata.Substring(oparmsStart), @"\{av:'(\w+)'(?:,fld:'(\w+)')?") )
          {
             object value = Member(m.Groups[1].Value).GetValue(this);
             GXCombobox combo = value as GXCombobox;
@@ -396,9 +396,9 @@ namespace GeneXus.WebControls
 
    public class GXUserControl
    {
-      public void Render( IGxContext context, string type, string internalName, string containerId )
+      public void Render( IGxContext context, string cssClass, string internalName, string containerId )
       {
-         context.WriteHtmlTextNl("<div id=\"" + containerId + "\" class=\"" + type + "\">");
+         context.WriteHtmlTextNl("<div id=\"" + containerId + "\" class=\"" + cssClass + "\">");
       }
    }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using GeneXus.Application;
 using GeneXus.Programs;
 using GeneXus.Utils;
 using Xunit;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
-using GeneXus.Procedure;
 using Xunit;
 
 /// <summary>The jobs of tarea.aspx, run through the host as a browser uses them: a GET, then posts of the rendered form.</summary>
@@ -31,7 +30,7 @@ public class TareaPageTests
     static string[] Messages(Browser browser) =>
         System.Text.RegularExpressions.Regex.Matches(browser.Html, "<div class=\"gx-message\">([^<]*)</div>").Select(m => m.Groups[1].Value).ToArray();
 
-    static string Task(string code, string column) => TestDatabase.Query($"SELECT {column} FROM ACMACTI10 WHERE CActCod = '{code}'").FirstOrDefault()?[0];
+    static string TaskColumn(string code, string column) => TestDatabase.Query($"SELECT {column} FROM ACMACTI10 WHERE CActCod = '{code}'").FirstOrDefault()?[0];
 
     [Fact]
     public void OpenInsertShowsHeaderCombosComponentAndAuditsTheVisit()
@@ -90,7 +89,7 @@ public class TareaPageTests
         using var browser = Open("tarea.aspx?T1,UPD", "INSERT INTO ACTACTI10 VALUES ('T1',1,'2026-03-10'), ('T1',2,'2026-03-20')", "INSERT INTO ACMACTI20 VALUES ('T1','MLOPEZ','2026-03-01','2026-03-31',0,'A')");
         browser.Submit("_EventName", "EENTER.", "CACTFCHINI", "11/03/2026");
         Assert.Contains("La fecha máxima a ingresar es 10/03/2026 debido a que ya existen actividades registradas, Actividad:T1, Nro Actividades:2", Messages(browser));
-        Assert.Equal("2026-03-01", Task("T1", "CActFchIni"));
+        Assert.Equal("2026-03-01", TaskColumn("T1", "CActFchIni"));
         browser.Submit("_EventName", "EENTER.", "CACTFCHINI", "05/03/2026", "CACTDES", "Primera revisada", "CACTPORAVA", "50");
         Assert.Equal(new[] { "Primera revisada", "2026-03-05", "50", "2" }, TestDatabase.Query("SELECT CActDes, CActFchIni, CActPorAva, CactEstado FROM ACMACTI10 WHERE CActCod = 'T1'").Single());
         Assert.Contains("Se han guardado los cambios de la tarea <B>Primera revisada</B> satisfactoriamente", browser.Html);
@@ -106,7 +105,7 @@ public class TareaPageTests
         TestDatabase.Query("UPDATE ACMACTI10 SET CActDes = 'Cambiada por otro' WHERE CActCod = 'T1'");
         browser.Submit("_EventName", "EENTER.", "CACTDES", "Mía");
         Assert.Contains("El registro de ACMACTI10 fue modificado por otro usuario", Messages(browser));
-        Assert.Equal("Cambiada por otro", Task("T1", "CActDes"));
+        Assert.Equal("Cambiada por otro", TaskColumn("T1", "CActDes"));
     }
 
     [Fact]
@@ -114,11 +113,11 @@ public class TareaPageTests
     {
         using var browser = Open("tarea.aspx?T2,DLT", "INSERT INTO ACTACTI10 VALUES ('T1',1,'2026-03-10')");
         browser.Submit("_EventName", "EENTER.");
-        Assert.Null(Task("T2", "CActCod"));
+        Assert.Null(TaskColumn("T2", "CActCod"));
         browser.Get("tarea.aspx?T1,DLT");
         Assert.Contains("No se puede eliminar: existen registros de Actividad Realizada que lo referencian", Messages(browser));
         browser.Submit("_EventName", "EENTER.");
-        Assert.Equal("T1", Task("T1", "CActCod"));
+        Assert.Equal("T1", TaskColumn("T1", "CActCod"));
     }
 
     [Theory]
